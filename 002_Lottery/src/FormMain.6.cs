@@ -67,7 +67,7 @@ namespace Lottery
                 }
                 if (totalCurr1 > System.Convert.ToInt32(FormReg.decryptPwd("uGegUpPeo")))
                 {
-                    this.showTips("uGegUpPeo", 0);
+                    showTips("uGegUpPeo", 0);
                     return -1;
                 }
             }

@@ -73,7 +73,7 @@ namespace Lottery
         /// </summary>
         public static FormCover _formCover;
         private bool _displayingLotteryEffect = false;              //正在显示出现图片效果
-        public OpenPhotoEffect _openingEffectMode = OpenPhotoEffect.Spread;
+        public OpenPhotoEffect _openingEffectMode = OpenPhotoEffect.PhotoSwitch;
         public Image _backGroundFrameImg;                           //保存背景图片框架，整个抽奖模块的背景.即除去人名的东
         public int _totalNeedLotteryNum;                            //该类型产生的抽奖号码总数
         public string _layoutMode;
