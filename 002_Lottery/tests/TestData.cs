@@ -1,0 +1,90 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using Mono.Data.Sqlite;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Lottery.Tests
+{
+    /// <summary>
+    /// A temporary copy of the program's data files (002_Lottery/src) with a fresh database; the current
+    /// directory is its bin/Debug, as for the program, so every "../../X" path of the code lands in the copy.
+    /// </summary>
+    public class TestData : IDisposable
+    {
+        public readonly string Root;
+        private readonly string _oldDir = Directory.GetCurrentDirectory();
+
+        public TestData()
+        {
+            string src = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../src"));
+            Root = Path.Combine(Path.GetTempPath(), "lottery-test-" + Guid.NewGuid().ToString("N"));
+            foreach (string dir in new[] { "img", "skins", "photoes", "music", "help", "excel", "dll" })
+                if (Directory.Exists(Path.Combine(src, dir)))
+                    CopyDir(Path.Combine(src, dir), Path.Combine(Root, dir));
+            foreach (string file in new[] { "Settings.xml", "redList.xml" })
+                File.Copy(Path.Combine(src, file), Path.Combine(Root, file));
+            Directory.CreateDirectory(Path.Combine(Root, "bin/Debug"));
+            Sql(File.ReadAllText(Path.Combine(src, "lottery.sql")));
+            Directory.SetCurrentDirectory(Path.Combine(Root, "bin/Debug"));
+            if (FormMain._formCover == null || FormMain._formCover.IsDisposed)
+                FormMain._formCover = new FormCover();
+        }
+
+        public void Dispose()
+        {
+            Directory.SetCurrentDirectory(_oldDir);
+            Directory.Delete(Root, true);
+        }
+
+        /// <summary>Runs SQL on the copy's database; returns the first column of the first row, if any.</summary>
+        public object Sql(string sql)
+        {
+            using (SqliteConnection conn = new SqliteConnection("Data Source=" + Path.Combine(Root, "lottery.db")))
+            {
+                conn.Open();
+                using (SqliteCommand cmd = new SqliteCommand(sql, conn))
+                    return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>Adds participants "1".."n" named 人员1.. and prize types given as (name, pageNumber, totalNumber).</summary>
+        public void People(int count, params object[] types)
+        {
+            for (int i = 1; i <= count; i++)
+                Sql(string.Format("insert into users values('{0}','人员{0}',0)", i));
+            for (int i = 0; i < types.Length; i += 3)
+                Sql(string.Format("insert into lotteryType values({0},'{1}',{2},1,{3},1)", i / 3 + 1, types[i], types[i + 1], types[i + 2]));
+        }
+
+        /// <summary>Opens the main window as Program does (its Load event runs FormMain_Load).</summary>
+        public FormMain Start()
+        {
+            FormMain form = new FormMain();
+            form.Show();
+            return form;
+        }
+
+        public static T Get<T>(object obj, string field)
+        {
+            return (T)obj.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);
+        }
+
+        public static object Call(object obj, string method, params object[] args)
+        {
+            return obj.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(obj, args);
+        }
+
+        private static void CopyDir(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from))
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+            foreach (string dir in Directory.GetDirectories(from))
+                CopyDir(dir, Path.Combine(to, Path.GetFileName(dir)));
+        }
+    }
+}
