@@ -1,0 +1,221 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Lottery.Tests
+{
+    public class HelpTests
+    {
+        [Fact]
+        public void HelpAssistantOpensBottomRightPagesMatchingQuestionsAndOpensTheAnchor()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(2, "一等奖", 1, 1);
+                FormMain form = data.Start();
+                TestData.Call(form, "menuItem6_Click", null, EventArgs.Empty);
+                FormHelp help = Application.OpenForms.OfType<FormHelp>().Single();
+                Assert.Equal(new System.Drawing.Point(form.Width - help.Width, form.Height - help.Height), help.Location);
+
+                TestData.Get<TextBox>(help, "txtSearch").Text = "抽奖";
+                TestData.Call(help, "btnOk_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "* 如何导入抽奖人员？", "* 如何逐个添加或删除抽奖人员？", "* 如何为抽奖人员拍照登记？", "* 如何选择照片抽奖或号码抽奖？" }, Contents(help));
+                Assert.True(TestData.Get<LinkLabel>(help, "linkLblNextPage").Visible);
+                TestData.Call(help, "linkLblNextPage_LinkClicked", null, null);
+                Assert.Equal(new[] { "* 如何开始和停止抽奖？", "* 如何验证抽奖算法的公平性？", "", "" }, Contents(help));
+                Assert.False(TestData.Get<LinkLabel>(help, "linkLblNextPage").Visible);
+                Assert.True(TestData.Get<LinkLabel>(help, "linkLblLastPage").Visible);
+
+                LinkLabel first = TestData.Get<LinkLabel>(help, "linkLblContent1");
+                string opened = Opened(data, () => TestData.Call(help, "linkLblContent_LinkClicked", first, new LinkLabelLinkClickedEventArgs(first.Links[0])));
+                Assert.Equal("file://" + data.Root + "/help/help.htm#_Toc107", opened);
+                Assert.Contains("<h2 id=\"_Toc107\">7. 如何开始和停止抽奖？</h2>", File.ReadAllText(Path.Combine(data.Root, "help/help.htm")));
+                help.Close();
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void HelpAssistantListsNothingForAWordInNoQuestion()
+        {
+            using (TestData data = new TestData())
+            {
+                FormHelp help = new FormHelp(new System.Drawing.Size(1280, 1024));
+                help.Show();
+                TestData.Get<TextBox>(help, "txtSearch").Text = "红包";
+                TestData.Call(help, "btnOk_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "", "", "", "" }, Contents(help));
+                Assert.False(TestData.Get<LinkLabel>(help, "linkLblNextPage").Visible);
+                help.Close();
+            }
+        }
+
+        [Fact]
+        public void ManualOpensTheHelpPageOrSaysItIsNotFound()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(2, "一等奖", 1, 1);
+                FormMain form = data.Start();
+                Assert.Equal("file://" + data.Root + "/help/help.htm", Opened(data, () => TestData.Call(form, "menuItem22_Click", null, EventArgs.Empty)));
+                File.Delete(Path.Combine(data.Root, "help/help.htm"));
+                Assert.Equal(Res("mbxHelpFileNotFound"), Answer(DialogResult.OK, () => TestData.Call(form, "menuItem22_Click", null, EventArgs.Empty)));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void UserGuideShowsTheTextsInTurnAndItsChoiceDecidesTheStartUp()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(2, "一等奖", 1, 1);
+                FormMain form = data.Start();
+                string[] shown = new string[2];
+                WhenOpen("FormUserGuide", guide =>
+                {
+                    shown[0] = TestData.Get<Label>(guide, "lblContent").Text;
+                    TestData.Call(guide, "btnNext_Click", null, EventArgs.Empty);
+                    shown[1] = TestData.Get<Label>(guide, "lblContent").Text;
+                    TestData.Get<CheckBox>(guide, "chkShowAtStart").Checked = true;
+                    guide.Close();
+                }, () => TestData.Call(form, "menuItem11_Click", null, EventArgs.Empty));
+                form.Close();
+                string[] texts = { Res("userGuideContent1"), Res("userGuideContent2"), Res("userGuideContent3"), Res("userGuideContent4"), Res("userGuideContent5") };
+                Assert.Equal(texts[(Array.IndexOf(texts, shown[0]) + 1) % 5], shown[1]);
+                Assert.Contains("<userGuideShow>true</userGuideShow>", File.ReadAllText(Path.Combine(data.Root, "Settings.xml")));
+
+                string atStart = null;
+                WhenOpen("FormUserGuide", guide =>
+                {
+                    atStart = TestData.Get<Label>(guide, "lblContent").Text;
+                    TestData.Get<CheckBox>(guide, "chkShowAtStart").Checked = false;
+                    guide.Close();
+                }, () => data.Start().Close());
+                Assert.Equal(Res("userGuideContent1"), atStart);
+
+                atStart = null;
+                WhenOpen("FormUserGuide", guide => { atStart = "opened"; guide.Close(); }, () => data.Start().Close());
+                Assert.Null(atStart);
+            }
+        }
+
+        [Fact]
+        public void LinksOpenTheirAddressesAndAboutShowsNameAndVersion()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(2, "一等奖", 1, 1);
+                FormMain form = data.Start();
+                string[,] links = { { "menuItem35_Click", "howToBuy" }, { "menuItem31_Click", "obberioWebSite" },
+                                    { "menuItem32_Click", "recommendCoaditor" }, { "menuItem16_Click", "recommendTimer" },
+                                    { "menuItem17_Click", "recommendImageComposer" }, { "menuItem_rec_BidAssist_Click", "recommendBidAissist" },
+                                    { "menuItem_rec_TableArranger_Click", "recommendTableArranger" } };
+                for (int i = 0; i < links.GetLength(0); i++)
+                    Assert.Equal(Res(links[i, 1]), Opened(data, () => TestData.Call(form, links[i, 0], null, EventArgs.Empty)));
+                Assert.Equal("抽奖 1.0.0.0", Answer(DialogResult.OK, () => TestData.Call(form, "menuItem20_Click", null, EventArgs.Empty)));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void OnlineUpgradeSaysUpToDateOrAsksForANewerVersionAndOnlyYesSetsRunUpdate()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(2, "一等奖", 1, 1);
+                string versionFile = Path.Combine(data.Root, "version.txt");
+                File.WriteAllText(versionFile, "1.0.0.0\n");
+                FormMain form = data.Start();
+                try
+                {
+                    Assert.Contains("已是最新版本", Answer(DialogResult.OK, () => TestData.Call(form, "menuItem34_Click", null, EventArgs.Empty)));
+                    File.WriteAllText(versionFile, "1.2.0.0\n");
+                    Assert.Contains("1.2.0.0", Answer(DialogResult.No, () => TestData.Call(form, "menuItem34_Click", null, EventArgs.Empty)));
+                    Assert.Equal("false", FormMain.runUpdate[0]);
+                    Answer(DialogResult.Yes, () => TestData.Call(form, "menuItem34_Click", null, EventArgs.Empty));
+                    Assert.Equal("true", FormMain.runUpdate[0]);
+                }
+                finally
+                {
+                    FormMain.runUpdate[0] = "false";
+                    form.Close();
+                }
+            }
+        }
+
+        private static string Res(string name)
+        {
+            return new System.Resources.ResourceManager("Lottery.Properties.Resources", typeof(FormMain).Assembly).GetString(name);
+        }
+
+        private static string[] Contents(FormHelp help)
+        {
+            return Enumerable.Range(1, 4).Select(i => TestData.Get<LinkLabel>(help, "linkLblContent" + i).Text).ToArray();
+        }
+
+        /// <summary>Runs act with a stand-in xdg-open first on PATH; returns the address it was given.</summary>
+        private static string Opened(TestData data, Action act)
+        {
+            string bin = Path.Combine(data.Root, "bin"), log = Path.Combine(data.Root, "opened.txt");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + log + ".tmp' && mv '" + log + ".tmp' '" + log + "'\n");
+            Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            File.Delete(log);
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                act();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            for (int i = 0; i < 100 && !File.Exists(log); i++)
+                Thread.Sleep(50);
+            return File.ReadAllText(log).TrimEnd('\n');
+        }
+
+        /// <summary>Runs act, answering the message box it shows with result; returns the box's text.</summary>
+        private static string Answer(DialogResult result, Action act)
+        {
+            string text = null;
+            WhenOpen("MessageBoxForm", box =>
+            {
+                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                box.DialogResult = result;
+            }, act);
+            return text;
+        }
+
+        /// <summary>Runs act; a timer hands the first open window of the named type to handle (which closes it).</summary>
+        private static void WhenOpen(string typeName, Action<Form> handle, Action act)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                Form open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName);
+                if (open != null)
+                {
+                    timer.Stop();
+                    handle(open);
+                }
+            };
+            timer.Start();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+    }
+}
