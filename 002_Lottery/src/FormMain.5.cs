@@ -125,7 +125,7 @@ namespace Lottery
         //随机数模式菜单项的点击事件
         private void randomChoice_Click(object sender, EventArgs e)
         {
-            if (sender == menuItem_SimpleRandom)
+            if (sender == menuItem_SimpleRandom || sender == rightMenu_SimpRandom)
             {
                 menuItem_SimpleRandom.Checked = true;
                 menuItem_TimerRandom.Checked = false;
