@@ -174,11 +174,11 @@ namespace Lottery
         {
             if (FormMain._currLang == FormMain.Lang.CHS)
             {
-                Process.Start("../../excel/导入抽奖人员模板.xls");
+                Process.Start("xdg-open", "\"../../excel/导入抽奖人员模板.xls\"");
             }
             else
             {
-                Process.Start("../../excel/Import participators template.xls");
+                Process.Start("xdg-open", "\"../../excel/Import participators template.xls\"");
             }
         }
 

@@ -468,80 +468,7 @@ namespace Lottery
                         return;
                     }
                 }
-                string photoName = _currPhotoDir + txtID.Text.ToString() + ".bmp";
-                btnSnap.Text = Properties.Resources.tipCameraStateRecording;
-
-                if (System.IO.File.Exists(photoName))
-                {
-                    try
-                    {
-                        panPreview.BackgroundImage = null;
-                        System.IO.File.Delete(photoName);
-                    }
-                    catch
-                    {
-                        MessageBox.Show(Properties.Resources.mbxDuplicatedPhotoes);
-                        return;
-                    }
-                }
-                _currCamera.GrabImage(photoName);
-
-                _currCamera.CloseWebcam();
-                _cameraRecording = false;
-                Point location = panPreview.Location;
-                if (panPreview.BackgroundImage != null)
-                {
-                    panPreview.BackgroundImage.Dispose();
-                }
-                panPreview.Dispose();
-                panPreview = new Panel();
-                panPreview.Location = location;
-                if (cbxCameraResolution.SelectedIndex == 0 || cbxCameraResolution.SelectedIndex == -1)
-                {
-                    panPreview.Size = new Size(640, 480);
-                }
-                else
-                {
-                    panPreview.Size = new Size(352, 288);
-                }
-                Controls.Add(panPreview);
-                panPreview.BringToFront();
-                Image imgPhoto = Image.FromFile(photoName);
-                panPreview.BackgroundImage = imgPhoto;
-
-                sqlStr = "insert into [users] (id,name,lottery) values(?,?,'0')";
-                DbCommand insertCommand = db.GetSqlStringCommand(sqlStr);
-                db.AddInParameter(insertCommand, "id", DbType.String, txtID.Text.ToString());
-                db.AddInParameter(insertCommand, "name", DbType.String, txtName.Text.ToString());
-                db.ExecuteNonQuery(insertCommand);
-
-                DataTable myDataTable;
-                myDataTable = (DataTable)dGridPhotoesList.DataSource;
-                if (!btnNextPage.Visible && myDataTable.Rows.Count == _rowsPerPage)
-                {
-                    btnNextPage.Visible = true;
-                }
-
-                if (myDataTable.Rows.Count >= _rowsPerPage)
-                {
-                    myDataTable.Rows[myDataTable.Rows.Count - 1].Delete();
-                }
-
-                DataRow newDataRow = myDataTable.NewRow();
-                newDataRow["id"] = txtID.Text.ToString();
-                newDataRow["name"] = txtName.Text.ToString();
-                newDataRow["photo"] = imgPhoto.GetThumbnailImage(Convert.ToInt32((double)imgPhoto.Width / imgPhoto.Height * dGridPhotoesList.RowTemplate.Height), dGridPhotoesList.RowTemplate.Height, null, IntPtr.Zero);
-                    
-                newDataRow["btnDel"] = Properties.Resources.tipBtnDel;
-                newDataRow["photoName"] = photoName;
-                myDataTable.Rows.InsertAt(newDataRow, 0);
-                myDataTable.AcceptChanges();
-                dGridPhotoesList.DataSource = myDataTable;
-                
-                if (!_photoesChanged)
-                {
-                    _photoesChanged = true;
-                }
+                snapPhoto(db);
             }
             else
             {
@@ -584,6 +511,85 @@ namespace Lottery
                     }
                     txtID.Text = newID;
                 }
+            }
+        }
+
+        //snap the photo into photoDir and add the participant
+        private void snapPhoto(Database db)
+        {
+            string photoName = _currPhotoDir + txtID.Text.ToString() + ".bmp";
+            btnSnap.Text = Properties.Resources.tipCameraStateRecording;
+
+            if (System.IO.File.Exists(photoName))
+            {
+                try
+                {
+                    panPreview.BackgroundImage = null;
+                    System.IO.File.Delete(photoName);
+                }
+                catch
+                {
+                    MessageBox.Show(Properties.Resources.mbxDuplicatedPhotoes);
+                    return;
+                }
+            }
+            _currCamera.GrabImage(photoName);
+
+            _currCamera.CloseWebcam();
+            _cameraRecording = false;
+            Point location = panPreview.Location;
+            if (panPreview.BackgroundImage != null)
+            {
+                panPreview.BackgroundImage.Dispose();
+            }
+            panPreview.Dispose();
+            panPreview = new Panel();
+            panPreview.Location = location;
+            if (cbxCameraResolution.SelectedIndex == 0 || cbxCameraResolution.SelectedIndex == -1)
+            {
+                panPreview.Size = new Size(640, 480);
+            }
+            else
+            {
+                panPreview.Size = new Size(352, 288);
+            }
+            Controls.Add(panPreview);
+            panPreview.BringToFront();
+            Image imgPhoto = Image.FromFile(photoName);
+            panPreview.BackgroundImage = imgPhoto;
+
+            string sqlStr = "insert into [users] (id,name,lottery) values(?,?,'0')";
+            DbCommand insertCommand = db.GetSqlStringCommand(sqlStr);
+            db.AddInParameter(insertCommand, "id", DbType.String, txtID.Text.ToString());
+            db.AddInParameter(insertCommand, "name", DbType.String, txtName.Text.ToString());
+            db.ExecuteNonQuery(insertCommand);
+
+            DataTable myDataTable;
+            myDataTable = (DataTable)dGridPhotoesList.DataSource;
+            if (!btnNextPage.Visible && myDataTable.Rows.Count == _rowsPerPage)
+            {
+                btnNextPage.Visible = true;
+            }
+
+            if (myDataTable.Rows.Count >= _rowsPerPage)
+            {
+                myDataTable.Rows[myDataTable.Rows.Count - 1].Delete();
+            }
+
+            DataRow newDataRow = myDataTable.NewRow();
+            newDataRow["id"] = txtID.Text.ToString();
+            newDataRow["name"] = txtName.Text.ToString();
+            newDataRow["photo"] = imgPhoto.GetThumbnailImage(Convert.ToInt32((double)imgPhoto.Width / imgPhoto.Height * dGridPhotoesList.RowTemplate.Height), dGridPhotoesList.RowTemplate.Height, null, IntPtr.Zero);
+                
+            newDataRow["btnDel"] = Properties.Resources.tipBtnDel;
+            newDataRow["photoName"] = photoName;
+            myDataTable.Rows.InsertAt(newDataRow, 0);
+            myDataTable.AcceptChanges();
+            dGridPhotoesList.DataSource = myDataTable;
+            
+            if (!_photoesChanged)
+            {
+                _photoesChanged = true;
             }
         }
 
@@ -737,7 +743,7 @@ namespace Lottery
                 for (j = 0; j < photoesList.Length; j++)
                 {
                     int dotPos = photoesList[j].LastIndexOf('.');
-                    string photoID = photoesList[j].Substring(photoesList[j].LastIndexOf("\\") + 1, dotPos - photoesList[j].LastIndexOf("\\") - 1);
+                    string photoID = photoesList[j].Substring(photoesList[j].LastIndexOfAny(new[] { '\\', Path.DirectorySeparatorChar }) + 1, dotPos - photoesList[j].LastIndexOfAny(new[] { '\\', Path.DirectorySeparatorChar }) - 1);
                     if (photoID == myDataTable.Rows[i]["id"].ToString())
                     {
                         break;
@@ -798,7 +804,7 @@ namespace Lottery
                     }
                     myDataTable.Rows[e.RowIndex].Delete();
                     myDataTable.AcceptChanges();
-                    string temp = photoName.Substring(photoName.LastIndexOf("\\") + 1, photoName.Length - photoName.LastIndexOf("\\") - 1);
+                    string temp = photoName.Substring(photoName.LastIndexOfAny(new[] { '\\', Path.DirectorySeparatorChar }) + 1, photoName.Length - photoName.LastIndexOfAny(new[] { '\\', Path.DirectorySeparatorChar }) - 1);
                     if (temp != "default.jpg")
                     {
                         try

@@ -1,0 +1,274 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using Xunit;
+
+namespace Lottery.Tests
+{
+    /// <summary>Import window and photo-snap window. The snap's work behind its trial check is called directly (snapPhoto).</summary>
+    public class ParticipantsInTests
+    {
+        [Fact]
+        public void ImportMenuOpensTheImportWindowLaidOut()
+        {
+            using (TestData data = new TestData())
+            {
+                FormMain form = data.Start();
+                WhileOpen<FormImportList>(form, "menuItem4_Click", f =>
+                {
+                    foreach (Control c in f.Controls)
+                        Assert.True(f.ClientRectangle.Contains(c.Bounds), c.Name);
+                    Assert.False(TestData.Get<ProgressBar>(f, "progressBar").Visible);
+                    Assert.NotEmpty(TestData.Get<Button>(f, "button1").Text);
+                    Assert.NotEmpty(TestData.Get<LinkLabel>(f, "linkLabel1").Text);
+                });
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void TemplateLinkHandsTheTemplateToTheHostOpener()
+        {
+            using (TestData data = new TestData())
+            {
+                // a stand-in opener first in PATH writes down the file it was given
+                string bin = Path.Combine(data.Root, "opener"), log = Path.Combine(data.Root, "opened.txt");
+                Directory.CreateDirectory(bin);
+                File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\nreadlink -f \"$1\" > " + log + ".tmp && mv " + log + ".tmp " + log + "\n");
+                Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+                string path = Environment.GetEnvironmentVariable("PATH");
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+                FormMain form = data.Start();
+                try
+                {
+                    WhileOpen<FormImportList>(form, "menuItem4_Click", f => TestData.Call(f, "linkLabel1_LinkClicked", null, null));
+                    for (int i = 0; i < 100 && !File.Exists(log); i++)
+                        Thread.Sleep(100);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", path);
+                }
+                string template = Path.Combine(data.Root, "excel", "导入抽奖人员模板.xls");
+                Assert.Equal(template, File.ReadAllText(log).Trim());
+                Assert.Equal("id\tname", File.ReadAllLines(template)[0]);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ImportButtonStopsAtTheLicenceCheck()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(2);
+                FormMain form = data.Start();
+                Exception refused = null;
+                string asked = "";
+                WhileOpen<FormImportList>(form, "menuItem4_Click", f => asked = Answer("No", () =>
+                    refused = Record.Exception(() => TestData.Get<Button>(f, "button1").PerformClick())));
+                Assert.NotNull(refused);
+                Assert.Null(asked);
+                Assert.Equal(2L, data.Sql("select count(*) from users"));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void PhotoSnapOpensWithTheCameraPictureAndListsTenAPage()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(12);
+                using (Bitmap photo = new Bitmap(30, 40))
+                    photo.Save(Path.Combine(data.Root, "photoes", "3.bmp"), ImageFormat.Bmp);
+                FormMain form = data.Start();
+                WhileOpen<FormPhotoSnap>(form, "photoSnapMenuItem_Click", f =>
+                {
+                    Panel preview = TestData.Get<Panel>(f, "panPreview");
+                    Assert.Equal(new Size(640, 480), ((PictureBox)preview.Controls[0]).Image.Size);
+                    DataTable page = Rows(f);
+                    Assert.Equal(new[] { "9", "8", "7", "6", "5", "4", "3", "2", "12", "11" }, page.Rows.Cast<DataRow>().Select(r => r["id"]));
+                    Assert.EndsWith("/photoes/3.bmp", (string)page.Rows[6]["photoName"]);
+                    Assert.EndsWith("/photoes/default.jpg", (string)page.Rows[7]["photoName"]);
+                    TestData.Get<Button>(f, "btnNextPage").PerformClick();
+                    Assert.Equal(new[] { "10", "1" }, Rows(f).Rows.Cast<DataRow>().Select(r => r["id"]));
+                    Assert.True(TestData.Get<Button>(f, "btnLastPage").Visible);
+                });
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void SnapBehindTheTrialCheckSavesThePhotoAndAddsTheParticipant()
+        {
+            using (TestData data = new TestData())
+            {
+                FormMain form = data.Start();
+                FormPhotoSnap f = Open(form, "20", "新人");
+                Assert.NotNull(Record.Exception(() => TestData.Get<Button>(f, "btnSnap").PerformClick()));
+                Assert.Equal(0L, data.Sql("select count(*) from users"));
+                TestData.Call(f, "snapPhoto", DatabaseFactory.CreateDatabase("lotteryAccess"));
+                using (Image photo = Image.FromFile(Path.Combine(data.Root, "photoes", "20.bmp")))
+                    Assert.Equal(new Size(640, 480), photo.Size);
+                Assert.Equal("新人", data.Sql("select name from users where id='20' and lottery=0"));
+                Assert.Equal("20", Rows(f).Rows[0]["id"]);
+                f.Close();
+                form.Close();
+            }
+        }
+
+        [Theory]
+        [InlineData("", "新人", "mbxEmptyUserID")]
+        [InlineData("1", "新人", "mbxDuplicateUserID")]
+        [InlineData("20", "", "mbxEmptyUserName")]
+        public void SnapRefusesAnEmptyIdAUsedIdAndAnEmptyName(string id, string name, string message)
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(1);
+                FormMain form = data.Start();
+                FormPhotoSnap f = Open(form, id, name);
+                Assert.Equal(Text(message), Answer("Ok", () => TestData.Get<Button>(f, "btnSnap").PerformClick()));
+                Assert.Equal(1L, data.Sql("select count(*) from users"));
+                Assert.Equal(new[] { "default.jpg" }, Directory.GetFiles(Path.Combine(data.Root, "photoes")).Select(Path.GetFileName));
+                f.Close();
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void AutoIdFindsTheNextFreeId()
+        {
+            using (TestData data = new TestData())
+            {
+                data.Sql("insert into users values('000001','甲',0),('000002','乙',0)");
+                FormMain form = data.Start();
+                FormPhotoSnap f = Open(form, "", "");
+                TestData.Get<CheckBox>(f, "cbxAutoGenerateID").Checked = true;
+                Assert.Equal("000003", TestData.Get<TextBox>(f, "txtID").Text);
+                f.Close();
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void DeleteRemovesTheParticipantThePhotoAndTheRedListEntryButKeepsTheDefaultPhoto()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(2);
+                string photo = Path.Combine(data.Root, "photoes", "2.bmp"), redList = Path.Combine(data.Root, "redList.xml");
+                using (Bitmap bmp = new Bitmap(30, 40))
+                    bmp.Save(photo, ImageFormat.Bmp);
+                File.WriteAllText(redList, "<newRedlist xmlns=\"urn:newRedlist-schema\"><redList><id>2</id><type>1</type><drawn>0</drawn></redList></newRedlist>");
+                FormMain form = data.Start();
+                FormPhotoSnap f = Open(form, "", "");
+                DataGridViewCellEventArgs delFirstRow = new DataGridViewCellEventArgs(3, 0);
+                Assert.Equal(Text("mbxDelPhotoesAndPeople"), Answer("Yes", () => TestData.Call(f, "dGridPhotoesList_CellContentClick", null, delFirstRow)));
+                Assert.Equal("1", data.Sql("select group_concat(id) from users"));
+                Assert.False(File.Exists(photo));
+                Assert.DoesNotContain("<id>2</id>", File.ReadAllText(redList));
+                Answer("Yes", () => TestData.Call(f, "dGridPhotoesList_CellContentClick", null, delFirstRow));
+                Assert.Equal(0L, data.Sql("select count(*) from users"));
+                Assert.True(File.Exists(Path.Combine(data.Root, "photoes", "default.jpg")));
+                f.Close();
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ClosingAfterAChangeReloadsTheDrawLists()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(2);
+                FormMain form = data.Start();
+                FormPhotoSnap f = Open(form, "3", "丙");
+                TestData.Call(f, "snapPhoto", DatabaseFactory.CreateDatabase("lotteryAccess"));
+                Assert.Equal(Text("mbxClearLotteryResult_InCamera"), Answer("No", () => TestData.Call(f, "linkLblOk_LinkClicked", null, null)));
+                Assert.True(f.IsDisposed);
+                Assert.Equal(3, TestData.Get<int>(form, "currNoLotteryNum"));
+                Assert.Equal(new[] { "1", "2", "3" }, form.noLotteryList);
+                form.Close();
+            }
+        }
+
+        /// <summary>The photo-snap window as the menu opens it (here modeless), with an id and a name typed in.</summary>
+        private static FormPhotoSnap Open(FormMain form, string id, string name)
+        {
+            FormPhotoSnap f = new FormPhotoSnap(form);
+            f.Show();
+            TestData.Get<TextBox>(f, "txtID").Text = id;
+            TestData.Get<TextBox>(f, "txtName").Text = name;
+            return f;
+        }
+
+        private static DataTable Rows(FormPhotoSnap f)
+        {
+            return (DataTable)TestData.Get<DataGridView>(f, "dGridPhotoesList").DataSource;
+        }
+
+        private static string Text(string name)
+        {
+            return new ResourceManager("Lottery.Properties.Resources", typeof(FormMain).Assembly).GetString(name);
+        }
+
+        /// <summary>Runs a main-window menu handler that shows a dialog of type T; look runs on the open dialog, which is then closed.</summary>
+        private static void WhileOpen<T>(FormMain form, string handler, Action<T> look) where T : Form
+        {
+            Exception error = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is T && f.Visible)
+                    {
+                        timer.Stop();
+                        try { look((T)f); }
+                        catch (Exception e) { error = e; }
+                        f.Close();
+                        return;
+                    }
+            };
+            timer.Start();
+            TestData.Call(form, handler, null, EventArgs.Empty);
+            timer.Dispose();
+            if (error != null)
+                throw new Exception(error.Message, error);
+        }
+
+        /// <summary>Runs act while a timer answers the first message box with a button (Ok, Yes, No); returns its text, or null if none showed.</summary>
+        private static string Answer(string button, Action act)
+        {
+            string text = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        timer.Stop();
+                        text = TestData.Get<string>(f, "msgbox_text");
+                        f.GetType().GetMethod(button + "Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+                        return;
+                    }
+            };
+            timer.Start();
+            act();
+            timer.Dispose();
+            return text;
+        }
+    }
+}
