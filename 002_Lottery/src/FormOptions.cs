@@ -2902,7 +2902,7 @@ namespace Lottery
             }
 
             //保存换抽奖说明的背景图片至Settings.xml
-            if (txtSet5.Visible)
+            if (_mainForm._lotMode == FormMain.LotteryMode.Photo)
             {
                 if (txtSet5.Text.ToString() != "")
                 {

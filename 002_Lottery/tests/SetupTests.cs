@@ -1,0 +1,268 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Windows.Forms;
+using System.Xml;
+using Xunit;
+
+namespace Lottery.Tests
+{
+    public class SetupTests
+    {
+        private static readonly ResourceManager Texts = new ResourceManager("Lottery.Properties.Resources", typeof(FormMain).Assembly);
+
+        /// <summary>
+        /// Runs the action; a message box it shows (Mono's MessageBoxForm) is closed by a timer of the modal
+        /// loop. Returns the text of the last one, or null when none was shown.
+        /// </summary>
+        private static string ShownMessage(Action action)
+        {
+            string text = null;
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (open.GetType().Name == "MessageBoxForm")
+                    {
+                        text = (string)open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open);
+                        open.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return text;
+        }
+
+        private static void Click(object form, string handler)
+        {
+            TestData.Call(form, handler, null, EventArgs.Empty);
+        }
+
+        private static string Setting(string name)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load("../../Settings.xml");
+            return doc.SelectSingleNode("//settings/" + name).InnerText;
+        }
+
+        /// <summary>An appSettings value of the program's app.config (the tests run with it).</summary>
+        private static string Default(string key)
+        {
+            XmlDocument config = new XmlDocument();
+            config.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+            return config.SelectSingleNode("//appSettings/add[@key='" + key + "']/@value").Value;
+        }
+
+        /// <summary>Opens the prize-type window and adds a row with the given values through its Add button.</summary>
+        private static FormSetLotType OpenLotType(FormMain main, int people, params object[][] rows)
+        {
+            FormSetLotType f = new FormSetLotType(people, main);
+            f.Show();
+            DataTable types = (DataTable)TestData.Get<DataGridView>(f, "dGridLotteryType").DataSource;
+            foreach (object[] row in rows)
+            {
+                Click(f, "btnAdd_Click");
+                types.Rows[types.Rows.Count - 1].ItemArray = row;
+            }
+            return f;
+        }
+
+        [Fact]
+        public void PrizeTypesAreAddedEditedDeletedAndSavedForTheDraw()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(5);
+                FormMain main = data.Start();
+                FormSetLotType f = OpenLotType(main, 5, new object[] { "一等奖", 1, 1, 1, 1000 }, new object[] { "二等奖", 2, 2, 3, 1000 }, new object[] { "三等奖", 1, 1, 1, 1000 });
+                DataGridView grid = TestData.Get<DataGridView>(f, "dGridLotteryType");
+                ((DataTable)grid.DataSource).Rows[1]["totalNumber"] = 4;
+                grid.CurrentCell = grid.Rows[2].Cells[0];
+                Click(f, "btnDel_Click");
+
+                Assert.Equal(Texts.GetString("mbxSaveConfigSucc"), ShownMessage(() => Click(f, "btnSave_Click")));
+                Assert.Equal("1一等奖1111000,2二等奖2241000", data.Sql("select group_concat(id||name||pageNumber||enterNumber||totalNumber||timeInterval, ',') from lotteryType"));
+                Assert.Equal(5, main._totalNeedLotteryNum);
+                TestData.Call(main, "setCurrLotteryType", "二等奖");
+                Assert.Equal(2, TestData.Get<int>(main, "currentLotteryType"));
+                main.Close();
+            }
+        }
+
+        [Theory]
+        [InlineData("一等奖", 11, 1, "mbxIllegalPageNumber")]
+        [InlineData("一等奖", 0, 1, "mbxIllegalPageNumber")]
+        [InlineData("一等奖", 1, 5, "mbxTooManyLottery")]
+        [InlineData("二等奖", 1, 1, "mbxDuplicateLotteryName")]
+        [InlineData(" ", 1, 1, "mbxEmptyLotteryType")]
+        public void AWrongPrizeTypeIsRefusedAndNothingSaved(string name, int pageNumber, int totalNumber, string message)
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(5, "二等奖", 1, 1);
+                FormMain main = data.Start();
+                FormSetLotType f = OpenLotType(main, 5, new object[] { name, pageNumber, 1, totalNumber, 1000 });
+
+                Assert.Equal(Texts.GetString(message), ShownMessage(() => Click(f, "btnSave_Click")));
+                Assert.Equal("1二等奖", data.Sql("select group_concat(id||name) from lotteryType"));
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void ParticipantsSaveHandsTheTableToSaveLotteryPeople()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(3);
+                FormMain main = data.Start();
+                FormSetLotParticipator f = new FormSetLotParticipator(main);
+                f.Show();
+                DataGridView grid = TestData.Get<DataGridView>(f, "dGridPeople");
+                DataTable people = (DataTable)grid.DataSource;
+                Assert.Equal(new[] { "人员1", "人员2", "人员3" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+                Click(f, "btnAdd_Click");
+                people.Rows[3]["id"] = "4";
+                people.Rows[3]["name"] = "人员4";
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Click(f, "btnRemove_Click");
+
+                // saveLotteryPeople's licence check refuses on this build by throwing; nothing is written
+                TargetInvocationException e = Assert.Throws<TargetInvocationException>(() => Click(f, "btnSave_Click"));
+                Assert.Contains("saveLotteryPeople", e.InnerException.StackTrace);
+                Assert.Equal(new[] { "人员2", "人员3", "人员4" }, people.Select("", "", DataViewRowState.CurrentRows).Select(r => r["name"].ToString()));
+                Assert.Equal("1,2,3", data.Sql("select group_concat(id) from users"));
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void AParticipantWithoutIdIsRefusedBeforeSaving()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(1);
+                FormMain main = data.Start();
+                FormSetLotParticipator f = new FormSetLotParticipator(main);
+                f.Show();
+                Click(f, "btnAdd_Click");
+                ((DataTable)TestData.Get<DataGridView>(f, "dGridPeople").DataSource).Rows[1]["name"] = "人员2";
+
+                Assert.Equal(Texts.GetString("mbxNewPeopleEmptyNameOrID"), ShownMessage(() => Click(f, "btnSave_Click")));
+                Assert.Equal(1L, data.Sql("select count(*) from users"));
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void OptionsOkSavesTheChoicesEvenWithTheirTabsHidden()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(2, "一等奖", 1, 1);
+                FormMain main = data.Start();
+                FormOptions f = new FormOptions(main);
+                f.Show();
+                string idBack = Path.GetFullPath("../../img/standBy.jpg");
+                TestData.Get<TextBox>(f, "txtTipContent").Text = "公司年会";
+                TestData.Get<TextBox>(f, "txtSet5").Text = idBack;
+                TestData.Get<ComboBox>(f, "cbxRollingImg").SelectedIndex = 1;
+                TestData.Get<RadioButton>(f, "radBtnHitOpen").Checked = true;
+                TestData.Call(f, "linkLblOk_LinkClicked", null, null);
+
+                Assert.Equal("公司年会", Setting("gameTitleContent"));
+                Assert.Equal(idBack, Setting("idBack"));
+                Assert.Equal("50", Setting("rollingImgSpeed"));
+                Assert.Equal("manual", Setting("stopLotteryMode"));
+                Assert.Equal("manual", main._stopLotteryMode);
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void OptionsCancelLeavesSettingsAsTheyWere()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(1);
+                FormMain main = data.Start();
+                string before = File.ReadAllText("../../Settings.xml");
+                FormOptions f = new FormOptions(main);
+                f.Show();
+                TestData.Get<TextBox>(f, "txtTipContent").Text = "公司年会";
+                TestData.Get<RadioButton>(f, "radBtnHitOpen").Checked = true;
+                TestData.Call(f, "linkLblCancel_LinkClicked", null, null);
+
+                Assert.Equal(before, File.ReadAllText("../../Settings.xml"));
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void OptionsRefuseAnEnterNumberAbovePageNumber()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(2, "一等奖", 1, 2);
+                FormMain main = data.Start();
+                string before = File.ReadAllText("../../Settings.xml");
+                FormOptions f = new FormOptions(main);
+                f.Show();
+                ((DataTable)TestData.Get<DataGridView>(f, "dGridType").DataSource).Rows[0]["enterNumber"] = 2;
+
+                Assert.Equal(Texts.GetString("mbxIllegalEnterNumber"), ShownMessage(() => TestData.Call(f, "linkLblOk_LinkClicked", null, null)));
+                Assert.Equal(before, File.ReadAllText("../../Settings.xml"));
+                Assert.Equal(1L, data.Sql("select enterNumber from lotteryType"));
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void RestoreDefaultsWritesTheAppConfigDefaultsAndShowsThem()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(1);
+                FormMain main = data.Start();
+                XmlDocument doc = new XmlDocument();
+                doc.Load("../../Settings.xml");
+                doc.SelectSingleNode("//settings/formBack").InnerText = "../../img/standBy.jpg";
+                doc.SelectSingleNode("//settings/titleLine1FontColor").InnerText = "Aqua";
+                doc.Save("../../Settings.xml");
+                TestData.Get<Label>(main, "lblPartyName_line1").ForeColor = Color.Aqua;
+
+                Assert.Equal(Texts.GetString("mbxRestoreDefaultSucc"), ShownMessage(() => Click(main, "menuItem24_Click")));
+                Assert.Equal(Default("defaultFormBack"), Setting("formBack"));
+                Assert.Equal(Default("defaultLotteryTitleFontColor_L1"), Setting("titleLine1FontColor"));
+                Assert.Equal(Color.FromName(Default("defaultLotteryTitleFontColor_L1")), TestData.Get<Label>(main, "lblPartyName_line1").ForeColor);
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void ResolutionListsTheKnownSizesAndRestoresNothingWhenTheDisplayRefuses()
+        {
+            FormResolution f = new FormResolution();
+            ListBox sizes = TestData.Get<ListBox>(f, "lbxResolution");
+            Assert.Equal(new[] { "800x600", "1024x768", "1280x720", "1280x800", "1280x1024", "1440x900", "1680x1050", "1920x1080" }, sizes.Items.Cast<string>());
+            // Xvfb offers only the size it was started with, so xrandr -s refuses any other
+            sizes.SelectedItem = "800x600";
+            Click(f, "btnOk_Click");
+            Assert.False(FormResolution._restoreResolution);
+        }
+    }
+}
