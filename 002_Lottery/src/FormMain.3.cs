@@ -68,14 +68,6 @@ namespace Lottery
 					_rollingImgsCaller.EndInvoke( out _threadID , _rollingImgAsync );
 				}
 			}
-			else //number mode
-			{
-				while( ! _rollingIDsAsync.IsCompleted )
-				{
-					Thread.Sleep( 100 );
-				}
-				_rollingIDsCaller.EndInvoke( out _threadID , _rollingIDsAsync );
-			}
 		}
 
 		private void menuItem10_Click(object sender, System.EventArgs e)

@@ -1,7 +1,9 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace Lottery
@@ -39,6 +41,8 @@ namespace Lottery
 
             //字体、背景与标题
             cancelFontAndBackConfig();
+            _fontLblID = lblID.Font;
+            _fontLblBin = lblBin1.Font;
             lblCurrLottery.Font = new Font(setting["currLotteryFontName"].ToString(), (float)Convert.ToDouble(setting["currLotteryFontSize"]),
                                            (FontStyle)Convert.ToInt32(setting["currLotteryFontStyle"]));
             lblCurrLottery.ForeColor = Color.FromName(setting["currLotteryFontColor"].ToString());
@@ -121,8 +125,30 @@ namespace Lottery
 
         #endregion
 
-        // placeholders until the draw issue is resolved
-        private void menuItemSetPhotoes_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void toolMenuDisplayMenu_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        #region "照片与主菜单"
+
+        //设置照片文件夹：保存到Settings的photoDir，并从新文件夹重新载入照片
+        private void menuItemSetPhotoes_Click(object sender, EventArgs e)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load("../../Settings.xml");
+            XmlNode photoDir = doc.SelectSingleNode("//settings/photoDir/text()");
+            FolderBrowserDialog folderDialog = new FolderBrowserDialog();
+            folderDialog.Description = recommendPhotoSize();
+            folderDialog.SelectedPath = Path.GetFullPath(photoDir.Value);
+            if (folderDialog.ShowDialog() != DialogResult.OK) return;
+            photoDir.Value = folderDialog.SelectedPath.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            doc.Save("../../Settings.xml");
+            initPhotoesArray(true, 0);
+        }
+
+        //显示或隐藏主菜单
+        private void toolMenuDisplayMenu_Click(object sender, EventArgs e)
+        {
+            toolStripContainer1.Visible = !toolStripContainer1.Visible;
+            _mainMenuHeight = 15;
+        }
+
+        #endregion
     }
 }

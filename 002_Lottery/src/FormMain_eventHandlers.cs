@@ -410,13 +410,6 @@ namespace Lottery
                                                 this._rollingImgsCaller.EndInvoke(out this._threadID, this._rollingImgAsync);
                                             }
                                         }
-                                        else
-                                        {
-
-                                            while (!_rollingIDsAsync.IsCompleted)
-                                            { Thread.Sleep(100);}
-                                            this._rollingIDsCaller.EndInvoke(out this._threadID, this._rollingIDsAsync);
-                                        }
                                         return;
                                     }
                                     if (currRoundLeftLottery == 0)
@@ -566,7 +559,8 @@ namespace Lottery
             {
                 // 提取图像文件名及图像地址
                 int ind = photoPathArray[i].LastIndexOf('.');
-                currID = photoPathArray[i].Substring(photoPathArray[i].LastIndexOf("\\") + 1, ind - photoPathArray[i].LastIndexOf("\\") - 1);
+                int sep = photoPathArray[i].LastIndexOfAny(new char[] { '\\', Path.DirectorySeparatorChar });
+                currID = photoPathArray[i].Substring(sep + 1, ind - sep - 1);
                 if (currID == "default")
                 {
                     // 特殊处理，保证该图片总显示

@@ -737,7 +737,8 @@ namespace Lottery
                 for (j = 0; j < photoesList.Length; j++)
                 {
                     int dotPos = photoesList[j].LastIndexOf('.');
-                    string photoID = photoesList[j].Substring(photoesList[j].LastIndexOf("\\") + 1, dotPos - photoesList[j].LastIndexOf("\\") - 1);
+                    int sep = photoesList[j].LastIndexOfAny(new char[] { '\\', Path.DirectorySeparatorChar });
+                    string photoID = photoesList[j].Substring(sep + 1, dotPos - sep - 1);
                     if (photoID == myDataTable.Rows[i]["id"].ToString())
                     {
                         break;
@@ -798,7 +799,7 @@ namespace Lottery
                     }
                     myDataTable.Rows[e.RowIndex].Delete();
                     myDataTable.AcceptChanges();
-                    string temp = photoName.Substring(photoName.LastIndexOf("\\") + 1, photoName.Length - photoName.LastIndexOf("\\") - 1);
+                    string temp = photoName.Substring(photoName.LastIndexOfAny(new char[] { '\\', Path.DirectorySeparatorChar }) + 1);
                     if (temp != "default.jpg")
                     {
                         try
