@@ -7,28 +7,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
-using Xunit.Abstractions;
-using Xunit.Sdk;
-
-[assembly: TestFramework("Lottery.Tests.SoundStandInFramework", "Lottery.Tests")]
 
 namespace Lottery.Tests
 {
-    /// <summary>
-    /// xunit runs a shadow copy of Lottery.exe, away from the sound stand-in libwinmm.so that the build puts beside it;
-    /// Mono binds PlaySound once, the first time FormMain's code is compiled. Before any test runs, this puts the
-    /// stand-in beside the copy (nothing to do when the runner is given -noshadow).
-    /// </summary>
-    public class SoundStandInFramework : XunitTestFramework
-    {
-        public SoundStandInFramework(IMessageSink messageSink) : base(messageSink)
-        {
-            string lib = Path.Combine(Path.GetDirectoryName(typeof(FormMain).Assembly.Location), "libwinmm.so");
-            if (!File.Exists(lib))
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libwinmm.so"), lib);
-        }
-    }
-
     /// <summary>
     /// The draw. It sits behind the licence checks, which refuse on this build: each test starts behind them by
     /// setting up what the checked handler sets up before its check and calling the work that follows it.
