@@ -419,6 +419,12 @@ namespace Lottery.Properties {
             }
         }
         
+        internal static string mbxEmptyRegCode {
+            get {
+                return ResourceManager.GetString("mbxEmptyRegCode", resourceCulture);
+            }
+        }
+        
         internal static string mbxEmptyRollingImgDirSelected {
             get {
                 return ResourceManager.GetString("mbxEmptyRollingImgDirSelected", resourceCulture);
@@ -851,6 +857,36 @@ namespace Lottery.Properties {
             }
         }
         
+        internal static string regCancel {
+            get {
+                return ResourceManager.GetString("regCancel", resourceCulture);
+            }
+        }
+        
+        internal static string regFormTitle {
+            get {
+                return ResourceManager.GetString("regFormTitle", resourceCulture);
+            }
+        }
+        
+        internal static string regMachineCode {
+            get {
+                return ResourceManager.GetString("regMachineCode", resourceCulture);
+            }
+        }
+        
+        internal static string regOk {
+            get {
+                return ResourceManager.GetString("regOk", resourceCulture);
+            }
+        }
+        
+        internal static string regRegCode {
+            get {
+                return ResourceManager.GetString("regRegCode", resourceCulture);
+            }
+        }
+        
         internal static string renameAdjustedPhotoDir {
             get {
                 return ResourceManager.GetString("renameAdjustedPhotoDir", resourceCulture);
@@ -992,6 +1028,12 @@ namespace Lottery.Properties {
         internal static string tipCameraStateSnap {
             get {
                 return ResourceManager.GetString("tipCameraStateSnap", resourceCulture);
+            }
+        }
+        
+        internal static string tipHiddenContent {
+            get {
+                return ResourceManager.GetString("tipHiddenContent", resourceCulture);
             }
         }
         
