@@ -4,40 +4,12 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Resources;
 using Xunit;
 
 namespace Lottery.Tests
 {
     public class AlgorithmTests
     {
-        private static string R(string name)
-        {
-            return new ResourceManager("Lottery.Properties.Resources", typeof(FormMain).Assembly).GetString(name);
-        }
-
-        /// <summary>
-        /// Runs act while a UI timer answers every message box (Mono's MessageBoxForm) with answer;
-        /// returns the texts of the boxes shown.
-        /// </summary>
-        private static List<string> Answering(DialogResult answer, Action act)
-        {
-            List<string> texts = new List<string>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None).ToArray())
-                {
-                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
-                    box.DialogResult = answer;
-                }
-            };
-            timer.Start();
-            act();
-            timer.Dispose();
-            return texts;
-        }
-
         private static FormMain Start(TestData data)
         {
             data.People(12, "一等奖", 1, 1, "二等奖", 2, 2, "三等奖", 3, 3);
@@ -54,14 +26,16 @@ namespace Lottery.Tests
                 FormTestLotteryAlgo test = new FormTestLotteryAlgo(form);
                 test.Show();
                 TestData.Get<TextBox>(test, "txtTestRounds").Text = "1000";
-                Assert.Equal(new[] { R("mbxBigTestRound") }, Answering(DialogResult.Yes, () => TestData.Call(test, "btnTestOk_Click", null, EventArgs.Empty)));
+                Assert.Equal(new[] { TestData.ResourceText("mbxBigTestRound") },
+                             TestData.AnswerMessageBoxes(() => TestData.Call(test, "btnTestOk_Click", null, EventArgs.Empty), DialogResult.Yes));
 
                 DataGridView grid = TestData.Get<DataGridView>(test, "dGridTestResult");
                 DataTable dt = (DataTable)grid.DataSource;
                 Assert.Equal(12, dt.Rows.Count);
                 Assert.Equal(6000, dt.Rows.Cast<DataRow>().Sum(r => (int)r["winTimes"]));
                 Assert.All(dt.Rows.Cast<DataRow>(), r => Assert.Equal((int)r["winTimes"] / 1000.0, (double)r["winProb"]));
-                Assert.StartsWith(R("testResultStatStr1") + "1000\n" + R("testResultStatStr2") + "12\n" + R("testResultStatStr3"),
+                Assert.StartsWith(TestData.ResourceText("testResultStatStr1") + "1000\n" + TestData.ResourceText("testResultStatStr2") + "12\n"
+                                  + TestData.ResourceText("testResultStatStr3"),
                     TestData.Get<Label>(test, "lblTestStat").Text);
                 Assert.Equal(0L, data.Sql("select count(*) from users where lottery<>0"));
 
@@ -86,11 +60,13 @@ namespace Lottery.Tests
                 foreach (string text in new[] { "abc", "0" })
                 {
                     rounds.Text = text;
-                    Assert.Equal(new[] { R("mbxIllegalTestRound") }, Answering(DialogResult.OK, () => TestData.Call(test, "btnTestOk_Click", null, EventArgs.Empty)));
+                    Assert.Equal(new[] { TestData.ResourceText("mbxIllegalTestRound") },
+                                 TestData.AnswerMessageBoxes(() => TestData.Call(test, "btnTestOk_Click", null, EventArgs.Empty), DialogResult.OK));
                     Assert.Equal("", rounds.Text);
                 }
                 rounds.Text = "11";
-                Assert.Equal(new[] { R("mbxBigTestRound") }, Answering(DialogResult.No, () => TestData.Call(test, "btnTestOk_Click", null, EventArgs.Empty)));
+                Assert.Equal(new[] { TestData.ResourceText("mbxBigTestRound") },
+                             TestData.AnswerMessageBoxes(() => TestData.Call(test, "btnTestOk_Click", null, EventArgs.Empty), DialogResult.No));
                 Assert.Equal("", rounds.Text);
                 Assert.Null(TestData.Get<DataGridView>(test, "dGridTestResult").DataSource);
                 Assert.Equal(1L, data.Sql("select count(*) from users where lottery<>0"));
@@ -105,12 +81,12 @@ namespace Lottery.Tests
             using (TestData data = new TestData())
             {
                 FormMain form = Start(data);
-                List<string> texts = Answering(DialogResult.No, () => TestData.Call(form, "menuItem27_Click", null, EventArgs.Empty));
+                List<string> texts = TestData.AnswerMessageBoxes(() => TestData.Call(form, "menuItem27_Click", null, EventArgs.Empty), DialogResult.No);
                 Assert.Equal(2, texts.Count);
-                Assert.Equal(R("mbxTestClearLotteryResult"), texts[0]);
+                Assert.Equal(TestData.ResourceText("mbxTestClearLotteryResult"), texts[0]);
                 string[] parts = texts[1].Split(new[] { "\n\n" }, StringSplitOptions.None);
-                Assert.StartsWith(R("testCompareStr1") + "\n" + R("testResultStatStr1") + "1000\n", parts[0]);
-                Assert.StartsWith(R("testCompareStr2") + "\n" + R("testResultStatStr1") + "1000\n", parts[1]);
+                Assert.StartsWith(TestData.ResourceText("testCompareStr1") + "\n" + TestData.ResourceText("testResultStatStr1") + "1000\n", parts[0]);
+                Assert.StartsWith(TestData.ResourceText("testCompareStr2") + "\n" + TestData.ResourceText("testResultStatStr1") + "1000\n", parts[1]);
                 form.Close();
             }
         }
@@ -121,8 +97,7 @@ namespace Lottery.Tests
             using (TestData data = new TestData())
             {
                 FormMain form = Start(data);
-                FieldInfo num = typeof(FormMain).GetField("currNoLotteryNum", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                num.SetValue(form, 1 << 30);
+                TestData.SetField(form, "currNoLotteryNum", 1 << 30);
                 MethodInfo getRandom = typeof(FormMain).GetMethod("getRandom", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
                 foreach (string item in new[] { "rightMenu_TimerRandom", "rightMenu_SimpRandom", "menuItem_TimerRandom", "menuItem_SimpleRandom" })
                 {

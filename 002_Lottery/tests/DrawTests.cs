@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using Xunit;
 
 namespace Lottery.Tests
@@ -26,8 +25,8 @@ namespace Lottery.Tests
             using (TestData data = new TestData())
             {
                 data.People(12, "一等奖", 1, 2, "二等奖", 2, 4);
-                SetSetting(data, "lotteryMode", mode);
-                SetSetting(data, "spanLotteryTypeMode", order);
+                TestData.WriteSetting("lotteryMode", mode);
+                TestData.WriteSetting("spanLotteryTypeMode", order);
                 FormMain form = data.Start();
                 Func<string, int> total = name => name == "一等奖" ? 2 : 4;
                 Begin(form, first, total(first), first == "一等奖" ? 1 : 2);
@@ -45,7 +44,8 @@ namespace Lottery.Tests
                     if (mode == "Number")
                         Assert.Equal(winner, TestData.Get<Label>(form, "lblID").Text);
                 }
-                Assert.Equal(Res("mbxLotteryOut"), AnswerMessage(() => TestData.Call(form, "FormMain_KeyPress", new object(), new KeyPressEventArgs(' '))));
+                Assert.Equal(TestData.ResourceText("mbxLotteryOut"), TestData.AnswerMessageBoxes(
+                    () => TestData.Call(form, "FormMain_KeyPress", new object(), new KeyPressEventArgs(' ')), DialogResult.OK).Single());
                 form.Close();
             }
         }
@@ -76,7 +76,7 @@ namespace Lottery.Tests
             using (TestData data = new TestData())
             {
                 data.People(3, "一等奖", 1, 1);
-                SetSetting(data, "spanLotteryTypeMode", "manual");
+                TestData.WriteSetting("spanLotteryTypeMode", "manual");
                 FormMain form = data.Start();
                 TestData.Call(form, "menuItem10_Click", null, EventArgs.Empty);
                 FormTypeSel sel = form.FormTypeSel;
@@ -100,7 +100,7 @@ namespace Lottery.Tests
                 data.People(3, "一等奖", 1, 1);
                 FormMain form = data.Start();
                 TestData.Get<ToolStripMenuItem>(form, "rightMenu_PickNumMode").PerformClick();
-                Assert.Equal("Number", Setting(data, "lotteryMode"));
+                Assert.Equal("Number", TestData.ReadSetting("lotteryMode"));
                 Label lblID = TestData.Get<Label>(form, "lblID");
                 Assert.Equal(48f, lblID.Font.Size);
                 Assert.Equal(Color.Yellow, lblID.ForeColor);
@@ -115,7 +115,7 @@ namespace Lottery.Tests
                 Assert.Equal(48f, FormMain._fontLblID.Size);
 
                 TestData.Get<ToolStripMenuItem>(form, "menuItem_LotMode_Photo").PerformClick();
-                Assert.Equal("Photo", Setting(data, "lotteryMode"));
+                Assert.Equal("Photo", TestData.ReadSetting("lotteryMode"));
                 Assert.True(TestData.Get<ToolStripMenuItem>(form, "rightMenu_PickPhotoMode").Checked);
                 Assert.Equal(23f, lblID.Font.Size);
                 Assert.Equal(new Size(220, 50), lblID.Size);
@@ -137,7 +137,7 @@ namespace Lottery.Tests
                 FormMain form = data.Start();
 
                 ChooseFolder(dir, () => TestData.Call(form, "menuItemSetPhotoes_Click", null, EventArgs.Empty));
-                Assert.Equal(dir + Path.DirectorySeparatorChar, Setting(data, "photoDir"));
+                Assert.Equal(dir + Path.DirectorySeparatorChar, TestData.ReadSetting("photoDir"));
                 Assert.Equal(new[] { "1", "3", "default" }, form._photoesID.Take(form._photoesImgNum).OrderBy(id => id));
                 form.Close();
             }
@@ -151,7 +151,7 @@ namespace Lottery.Tests
             using (TestData data = new TestData())
             {
                 data.People(4, "一等奖", 1, 1, "二等奖", 1, 1);
-                SetSetting(data, "spanLotteryTypeMode", order);
+                TestData.WriteSetting("spanLotteryTypeMode", order);
                 FormMain form = data.Start();
                 Begin(form, last, 1, 1);
                 Assert.Equal(-1, TestData.Call(form, "autoSwitchToNextLotteryType"));
@@ -168,7 +168,7 @@ namespace Lottery.Tests
                 data.People(6, "一等奖", 1, 1, "二等奖", 1, 1, "三等奖", 1, 2);
                 data.Sql("update users set lottery=1 where id='1'");
                 data.Sql("update users set lottery=2 where id='2'");
-                SetSetting(data, "spanLotteryTypeMode", "autoInsc");
+                TestData.WriteSetting("spanLotteryTypeMode", "autoInsc");
                 FormMain form = data.Start();
                 Begin(form, "一等奖", 1, 1);
                 Assert.Equal(0, TestData.Get<int>(form, "currRoundLeftLottery"));
@@ -199,13 +199,13 @@ namespace Lottery.Tests
         {
             TestData.Call(form, "setCurrLotteryType", name);
             int left = total - (int)TestData.Call(form, "getCurrLotteried", TestData.Get<int>(form, "currentLotteryType"));
-            Set(form, "currRoundLeftLottery", left);
-            Set(form, "currentPageNumber", pageNumber);
-            Set(form, "currentEnterNumber", 1);
-            Set(form, "oneHitLeftLottery", 1);
+            TestData.SetField(form, "currRoundLeftLottery", left);
+            TestData.SetField(form, "currentPageNumber", pageNumber);
+            TestData.SetField(form, "currentEnterNumber", 1);
+            TestData.SetField(form, "oneHitLeftLottery", 1);
             TestData.Get<Label>(form, "lblCurrLottery").Text = name + "(" + total + "/" + left + ")";
             TestData.Call(form, "displayBarsOnLottery");
-            Set(form, "_currDisplayNo", 0);
+            TestData.SetField(form, "_currDisplayNo", 0);
         }
 
         /// <summary>
@@ -214,76 +214,20 @@ namespace Lottery.Tests
         /// </summary>
         private static void Draw(FormMain form)
         {
-            Set(form, "waitingForLottery", false);
+            TestData.SetField(form, "waitingForLottery", false);
             Assert.Equal(1, TestData.Call(form, "startLotterying"));
             TestData.Call(form, "timer1_Tick", null, EventArgs.Empty);
-        }
-
-        /// <summary>Runs the action, handing the modal window it opens to answer.</summary>
-        private static void WhenModal(Action<Form> answer, Action action)
-        {
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += delegate
-            {
-                Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (modal == null) return;
-                timer.Stop();
-                answer(modal);
-            };
-            timer.Start();
-            action();
-            timer.Stop();
-        }
-
-        /// <summary>Runs the action, answering the message box it shows; returns the box's text.</summary>
-        private static string AnswerMessage(Action action)
-        {
-            string text = null;
-            WhenModal(box =>
-            {
-                text = (string)box.GetType().GetField("msgbox_text", Any).GetValue(box);
-                box.Close();
-            }, action);
-            return text;
         }
 
         /// <summary>Runs the action, choosing the folder in the folder dialog it shows (Mono's dialog) and OK.</summary>
         private static void ChooseFolder(string dir, Action action)
         {
-            WhenModal(form =>
+            TestData.HandleWindow(action, "DialogForm", form =>
             {
                 object dialog = form.GetType().GetField("owner", Any).GetValue(form);
                 typeof(FolderBrowserDialog).GetField("selectedPath", Any).SetValue(dialog, dir);
                 ((Button)typeof(FolderBrowserDialog).GetField("okButton", Any).GetValue(dialog)).PerformClick();
-            }, action);
-        }
-
-        private static string Res(string name)
-        {
-            return (string)typeof(FormMain).Assembly.GetType("Lottery.Properties.Resources")
-                .GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null, null);
-        }
-
-        private static void Set(object obj, string field, object value)
-        {
-            obj.GetType().GetField(field, Any).SetValue(obj, value);
-        }
-
-        private static string Setting(TestData data, string name)
-        {
-            XmlDocument doc = new XmlDocument();
-            doc.Load(Path.Combine(data.Root, "Settings.xml"));
-            return doc.SelectSingleNode("//settings/" + name).InnerText;
-        }
-
-        private static void SetSetting(TestData data, string name, string value)
-        {
-            string path = Path.Combine(data.Root, "Settings.xml");
-            XmlDocument doc = new XmlDocument();
-            doc.Load(path);
-            doc.SelectSingleNode("//settings/" + name).InnerText = value;
-            doc.Save(path);
+            });
         }
     }
 }

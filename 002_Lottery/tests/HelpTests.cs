@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -64,7 +63,8 @@ namespace Lottery.Tests
                 FormMain form = data.Start();
                 Assert.Equal("file://" + data.Root + "/help/help.htm", Opened(data, () => TestData.Call(form, "menuItem22_Click", null, EventArgs.Empty)));
                 File.Delete(Path.Combine(data.Root, "help/help.htm"));
-                Assert.Equal(Res("mbxHelpFileNotFound"), Answer(DialogResult.OK, () => TestData.Call(form, "menuItem22_Click", null, EventArgs.Empty)));
+                Assert.Equal(TestData.ResourceText("mbxHelpFileNotFound"),
+                             TestData.AnswerMessageBoxes(() => TestData.Call(form, "menuItem22_Click", null, EventArgs.Empty), DialogResult.OK).Single());
                 form.Close();
             }
         }
@@ -77,30 +77,30 @@ namespace Lottery.Tests
                 data.People(2, "一等奖", 1, 1);
                 FormMain form = data.Start();
                 string[] shown = new string[2];
-                WhenOpen("FormUserGuide", guide =>
+                TestData.HandleWindow(() => TestData.Call(form, "menuItem11_Click", null, EventArgs.Empty), "FormUserGuide", guide =>
                 {
                     shown[0] = TestData.Get<Label>(guide, "lblContent").Text;
                     TestData.Call(guide, "btnNext_Click", null, EventArgs.Empty);
                     shown[1] = TestData.Get<Label>(guide, "lblContent").Text;
                     TestData.Get<CheckBox>(guide, "chkShowAtStart").Checked = true;
                     guide.Close();
-                }, () => TestData.Call(form, "menuItem11_Click", null, EventArgs.Empty));
+                });
                 form.Close();
-                string[] texts = { Res("userGuideContent1"), Res("userGuideContent2"), Res("userGuideContent3"), Res("userGuideContent4"), Res("userGuideContent5") };
+                string[] texts = Enumerable.Range(1, 5).Select(i => TestData.ResourceText("userGuideContent" + i)).ToArray();
                 Assert.Equal(texts[(Array.IndexOf(texts, shown[0]) + 1) % 5], shown[1]);
                 Assert.Contains("<userGuideShow>true</userGuideShow>", File.ReadAllText(Path.Combine(data.Root, "Settings.xml")));
 
                 string atStart = null;
-                WhenOpen("FormUserGuide", guide =>
+                TestData.HandleWindow(() => data.Start().Close(), "FormUserGuide", guide =>
                 {
                     atStart = TestData.Get<Label>(guide, "lblContent").Text;
                     TestData.Get<CheckBox>(guide, "chkShowAtStart").Checked = false;
                     guide.Close();
-                }, () => data.Start().Close());
-                Assert.Equal(Res("userGuideContent1"), atStart);
+                });
+                Assert.Equal(TestData.ResourceText("userGuideContent1"), atStart);
 
                 atStart = null;
-                WhenOpen("FormUserGuide", guide => { atStart = "opened"; guide.Close(); }, () => data.Start().Close());
+                TestData.HandleWindow(() => data.Start().Close(), "FormUserGuide", guide => { atStart = "opened"; guide.Close(); });
                 Assert.Null(atStart);
             }
         }
@@ -117,8 +117,9 @@ namespace Lottery.Tests
                                     { "menuItem17_Click", "recommendImageComposer" }, { "menuItem_rec_BidAssist_Click", "recommendBidAissist" },
                                     { "menuItem_rec_TableArranger_Click", "recommendTableArranger" } };
                 for (int i = 0; i < links.GetLength(0); i++)
-                    Assert.Equal(Res(links[i, 1]), Opened(data, () => TestData.Call(form, links[i, 0], null, EventArgs.Empty)));
-                Assert.Equal("抽奖 1.0.0.0", Answer(DialogResult.OK, () => TestData.Call(form, "menuItem20_Click", null, EventArgs.Empty)));
+                    Assert.Equal(TestData.ResourceText(links[i, 1]), Opened(data, () => TestData.Call(form, links[i, 0], null, EventArgs.Empty)));
+                Assert.Equal("抽奖 1.0.0.0",
+                             TestData.AnswerMessageBoxes(() => TestData.Call(form, "menuItem20_Click", null, EventArgs.Empty), DialogResult.OK).Single());
                 form.Close();
             }
         }
@@ -134,11 +135,13 @@ namespace Lottery.Tests
                 FormMain form = data.Start();
                 try
                 {
-                    Assert.Contains("已是最新版本", Answer(DialogResult.OK, () => TestData.Call(form, "menuItem34_Click", null, EventArgs.Empty)));
+                    Assert.Contains("已是最新版本",
+                                    TestData.AnswerMessageBoxes(() => TestData.Call(form, "menuItem34_Click", null, EventArgs.Empty), DialogResult.OK).Single());
                     File.WriteAllText(versionFile, "1.2.0.0\n");
-                    Assert.Contains("1.2.0.0", Answer(DialogResult.No, () => TestData.Call(form, "menuItem34_Click", null, EventArgs.Empty)));
+                    Assert.Contains("1.2.0.0",
+                                    TestData.AnswerMessageBoxes(() => TestData.Call(form, "menuItem34_Click", null, EventArgs.Empty), DialogResult.No).Single());
                     Assert.Equal("false", FormMain.runUpdate[0]);
-                    Answer(DialogResult.Yes, () => TestData.Call(form, "menuItem34_Click", null, EventArgs.Empty));
+                    TestData.AnswerMessageBoxes(() => TestData.Call(form, "menuItem34_Click", null, EventArgs.Empty), DialogResult.Yes);
                     Assert.Equal("true", FormMain.runUpdate[0]);
                 }
                 finally
@@ -147,11 +150,6 @@ namespace Lottery.Tests
                     form.Close();
                 }
             }
-        }
-
-        private static string Res(string name)
-        {
-            return new System.Resources.ResourceManager("Lottery.Properties.Resources", typeof(FormMain).Assembly).GetString(name);
         }
 
         private static string[] Contents(FormHelp help)
@@ -179,43 +177,6 @@ namespace Lottery.Tests
             for (int i = 0; i < 100 && !File.Exists(log); i++)
                 Thread.Sleep(50);
             return File.ReadAllText(log).TrimEnd('\n');
-        }
-
-        /// <summary>Runs act, answering the message box it shows with result; returns the box's text.</summary>
-        private static string Answer(DialogResult result, Action act)
-        {
-            string text = null;
-            WhenOpen("MessageBoxForm", box =>
-            {
-                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
-                box.DialogResult = result;
-            }, act);
-            return text;
-        }
-
-        /// <summary>Runs act; a timer hands the first open window of the named type to handle (which closes it).</summary>
-        private static void WhenOpen(string typeName, Action<Form> handle, Action act)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 100;
-            timer.Tick += delegate
-            {
-                Form open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName);
-                if (open != null)
-                {
-                    timer.Stop();
-                    handle(open);
-                }
-            };
-            timer.Start();
-            try
-            {
-                act();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
         }
     }
 }

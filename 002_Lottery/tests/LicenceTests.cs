@@ -1,46 +1,22 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using Xunit;
 
 namespace Lottery.Tests
 {
     public class LicenceTests
     {
-        private static string RegCode()
-        {
-            XmlDocument doc = new XmlDocument();
-            doc.Load("../../Settings.xml");
-            return doc.SelectSingleNode("//settings/regCode").InnerText;
-        }
-
-        /// <summary>Opens Register from the main menu; while its modal window is up, types the code and presses OK,
-        /// closing any message box it shows (counted) and then the window itself.</summary>
+        /// <summary>Opens Register from the main menu; in its modal window types the code and presses OK, then closes
+        /// the window; returns how many message boxes it showed (answered OK).</summary>
         private static int Register(FormMain form, string code)
         {
-            int boxes = 0, step = 0;
-            Timer timer = new Timer();
-            timer.Interval = 200;
-            timer.Tick += delegate
+            return TestData.AnswerMessageBoxes(() => TestData.HandleWindow(() => TestData.Call(form, "menuItem21_Click", null, EventArgs.Empty), "FormReg", reg =>
             {
-                Form box = null, reg = null;
-                foreach (Form open in Application.OpenForms)
-                    if (open.GetType().Name == "MessageBoxForm") box = open;
-                    else if (open is FormReg) reg = open;
-                if (box != null) { boxes++; box.Close(); }
-                else if (reg != null && step++ == 0)
-                {
-                    TestData.Get<TextBox>(reg, "txtRegCode").Text = code;
-                    // after this tick, so that the timer ticks again under a message box
-                    reg.BeginInvoke((MethodInvoker)delegate { TestData.Call(reg, "btnOk_Click", null, EventArgs.Empty); });
-                }
-                else if (reg != null) reg.Close();
-            };
-            timer.Start();
-            TestData.Call(form, "menuItem21_Click", null, EventArgs.Empty);
-            timer.Dispose();
-            return boxes;
+                TestData.Get<TextBox>(reg, "txtRegCode").Text = code;
+                TestData.Call(reg, "btnOk_Click", null, EventArgs.Empty);
+                reg.Close();
+            }), DialogResult.OK).Count;
         }
 
         [Fact]
@@ -50,7 +26,7 @@ namespace Lottery.Tests
             {
                 FormMain form = data.Start();
                 Assert.Equal(0, Register(form, "0123abcd"));
-                Assert.Equal("0123abcd", RegCode());
+                Assert.Equal("0123abcd", TestData.ReadSetting("regCode"));
                 form.Close();
             }
         }
@@ -62,7 +38,7 @@ namespace Lottery.Tests
             {
                 FormMain form = data.Start();
                 Assert.Equal(1, Register(form, "  "));
-                Assert.Equal("none", RegCode());
+                Assert.Equal("none", TestData.ReadSetting("regCode"));
                 form.Close();
             }
         }

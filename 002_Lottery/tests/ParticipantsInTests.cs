@@ -1,12 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Data;
@@ -23,13 +22,14 @@ namespace Lottery.Tests
             using (TestData data = new TestData())
             {
                 FormMain form = data.Start();
-                WhileOpen<FormImportList>(form, "menuItem4_Click", f =>
+                TestData.HandleWindow(() => TestData.Call(form, "menuItem4_Click", null, EventArgs.Empty), "FormImportList", f =>
                 {
                     foreach (Control c in f.Controls)
                         Assert.True(f.ClientRectangle.Contains(c.Bounds), c.Name);
                     Assert.False(TestData.Get<ProgressBar>(f, "progressBar").Visible);
                     Assert.NotEmpty(TestData.Get<Button>(f, "button1").Text);
                     Assert.NotEmpty(TestData.Get<LinkLabel>(f, "linkLabel1").Text);
+                    f.Close();
                 });
                 form.Close();
             }
@@ -50,7 +50,11 @@ namespace Lottery.Tests
                 FormMain form = data.Start();
                 try
                 {
-                    WhileOpen<FormImportList>(form, "menuItem4_Click", f => TestData.Call(f, "linkLabel1_LinkClicked", null, null));
+                    TestData.HandleWindow(() => TestData.Call(form, "menuItem4_Click", null, EventArgs.Empty), "FormImportList", f =>
+                    {
+                        TestData.Call(f, "linkLabel1_LinkClicked", null, null);
+                        f.Close();
+                    });
                     for (int i = 0; i < 100 && !File.Exists(log); i++)
                         Thread.Sleep(100);
                 }
@@ -73,11 +77,14 @@ namespace Lottery.Tests
                 data.People(2);
                 FormMain form = data.Start();
                 Exception refused = null;
-                string asked = "";
-                WhileOpen<FormImportList>(form, "menuItem4_Click", f => asked = Answer("No", () =>
-                    refused = Record.Exception(() => TestData.Get<Button>(f, "button1").PerformClick())));
+                List<string> asked = null;
+                TestData.HandleWindow(() => TestData.Call(form, "menuItem4_Click", null, EventArgs.Empty), "FormImportList", f =>
+                {
+                    asked = TestData.AnswerMessageBoxes(() => refused = Record.Exception(() => TestData.Get<Button>(f, "button1").PerformClick()), DialogResult.No);
+                    f.Close();
+                });
                 Assert.NotNull(refused);
-                Assert.Null(asked);
+                Assert.Empty(asked);
                 Assert.Equal(2L, data.Sql("select count(*) from users"));
                 form.Close();
             }
@@ -92,7 +99,7 @@ namespace Lottery.Tests
                 using (Bitmap photo = new Bitmap(30, 40))
                     photo.Save(Path.Combine(data.Root, "photoes", "3.bmp"), ImageFormat.Bmp);
                 FormMain form = data.Start();
-                WhileOpen<FormPhotoSnap>(form, "photoSnapMenuItem_Click", f =>
+                TestData.HandleWindow(() => TestData.Call(form, "photoSnapMenuItem_Click", null, EventArgs.Empty), "FormPhotoSnap", f =>
                 {
                     Panel preview = TestData.Get<Panel>(f, "panPreview");
                     Assert.Equal(new Size(640, 480), ((PictureBox)preview.Controls[0]).Image.Size);
@@ -103,6 +110,7 @@ namespace Lottery.Tests
                     TestData.Get<Button>(f, "btnNextPage").PerformClick();
                     Assert.Equal(new[] { "10", "1" }, Rows(f).Rows.Cast<DataRow>().Select(r => r["id"]));
                     Assert.True(TestData.Get<Button>(f, "btnLastPage").Visible);
+                    f.Close();
                 });
                 form.Close();
             }
@@ -138,7 +146,8 @@ namespace Lottery.Tests
                 data.People(1);
                 FormMain form = data.Start();
                 FormPhotoSnap f = Open(form, id, name);
-                Assert.Equal(Text(message), Answer("Ok", () => TestData.Get<Button>(f, "btnSnap").PerformClick()));
+                Assert.Equal(TestData.ResourceText(message),
+                             TestData.AnswerMessageBoxes(() => TestData.Get<Button>(f, "btnSnap").PerformClick(), DialogResult.OK).Single());
                 Assert.Equal(1L, data.Sql("select count(*) from users"));
                 Assert.Equal(new[] { "default.jpg" }, Directory.GetFiles(Path.Combine(data.Root, "photoes")).Select(Path.GetFileName));
                 f.Close();
@@ -174,11 +183,12 @@ namespace Lottery.Tests
                 FormMain form = data.Start();
                 FormPhotoSnap f = Open(form, "", "");
                 DataGridViewCellEventArgs delFirstRow = new DataGridViewCellEventArgs(3, 0);
-                Assert.Equal(Text("mbxDelPhotoesAndPeople"), Answer("Yes", () => TestData.Call(f, "dGridPhotoesList_CellContentClick", null, delFirstRow)));
+                Assert.Equal(TestData.ResourceText("mbxDelPhotoesAndPeople"),
+                             TestData.AnswerMessageBoxes(() => TestData.Call(f, "dGridPhotoesList_CellContentClick", null, delFirstRow), DialogResult.Yes).Single());
                 Assert.Equal("1", data.Sql("select group_concat(id) from users"));
                 Assert.False(File.Exists(photo));
                 Assert.DoesNotContain("<id>2</id>", File.ReadAllText(redList));
-                Answer("Yes", () => TestData.Call(f, "dGridPhotoesList_CellContentClick", null, delFirstRow));
+                TestData.AnswerMessageBoxes(() => TestData.Call(f, "dGridPhotoesList_CellContentClick", null, delFirstRow), DialogResult.Yes);
                 Assert.Equal(0L, data.Sql("select count(*) from users"));
                 Assert.True(File.Exists(Path.Combine(data.Root, "photoes", "default.jpg")));
                 f.Close();
@@ -195,7 +205,8 @@ namespace Lottery.Tests
                 FormMain form = data.Start();
                 FormPhotoSnap f = Open(form, "3", "丙");
                 TestData.Call(f, "snapPhoto", DatabaseFactory.CreateDatabase("lotteryAccess"));
-                Assert.Equal(Text("mbxClearLotteryResult_InCamera"), Answer("No", () => TestData.Call(f, "linkLblOk_LinkClicked", null, null)));
+                Assert.Equal(TestData.ResourceText("mbxClearLotteryResult_InCamera"),
+                             TestData.AnswerMessageBoxes(() => TestData.Call(f, "linkLblOk_LinkClicked", null, null), DialogResult.No).Single());
                 Assert.True(f.IsDisposed);
                 Assert.Equal(3, TestData.Get<int>(form, "currNoLotteryNum"));
                 Assert.Equal(new[] { "1", "2", "3" }, form.noLotteryList);
@@ -213,62 +224,9 @@ namespace Lottery.Tests
             return f;
         }
 
-        private static DataTable Rows(FormPhotoSnap f)
+        private static DataTable Rows(Form f)
         {
             return (DataTable)TestData.Get<DataGridView>(f, "dGridPhotoesList").DataSource;
-        }
-
-        private static string Text(string name)
-        {
-            return new ResourceManager("Lottery.Properties.Resources", typeof(FormMain).Assembly).GetString(name);
-        }
-
-        /// <summary>Runs a main-window menu handler that shows a dialog of type T; look runs on the open dialog, which is then closed.</summary>
-        private static void WhileOpen<T>(FormMain form, string handler, Action<T> look) where T : Form
-        {
-            Exception error = null;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 100;
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f is T && f.Visible)
-                    {
-                        timer.Stop();
-                        try { look((T)f); }
-                        catch (Exception e) { error = e; }
-                        f.Close();
-                        return;
-                    }
-            };
-            timer.Start();
-            TestData.Call(form, handler, null, EventArgs.Empty);
-            timer.Dispose();
-            if (error != null)
-                throw new Exception(error.Message, error);
-        }
-
-        /// <summary>Runs act while a timer answers the first message box with a button (Ok, Yes, No); returns its text, or null if none showed.</summary>
-        private static string Answer(string button, Action act)
-        {
-            string text = null;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 100;
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        timer.Stop();
-                        text = TestData.Get<string>(f, "msgbox_text");
-                        f.GetType().GetMethod(button + "Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
-                        return;
-                    }
-            };
-            timer.Start();
-            act();
-            timer.Dispose();
-            return text;
         }
     }
 }

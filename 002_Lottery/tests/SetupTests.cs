@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Resources;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -13,50 +12,9 @@ namespace Lottery.Tests
 {
     public class SetupTests
     {
-        private static readonly ResourceManager Texts = new ResourceManager("Lottery.Properties.Resources", typeof(FormMain).Assembly);
-
-        /// <summary>
-        /// Runs the action; a message box it shows (Mono's MessageBoxForm) is closed by a timer of the modal
-        /// loop. Returns the text of the last one, or null when none was shown.
-        /// </summary>
-        private static string ShownMessage(Action action)
-        {
-            string text = null;
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += delegate
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (open.GetType().Name == "MessageBoxForm")
-                    {
-                        text = (string)open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open);
-                        open.Close();
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-            }
-            return text;
-        }
-
         private static void Click(object form, string handler)
         {
             TestData.Call(form, handler, null, EventArgs.Empty);
-        }
-
-        private static string Setting(string name)
-        {
-            XmlDocument doc = new XmlDocument();
-            doc.Load("../../Settings.xml");
-            return doc.SelectSingleNode("//settings/" + name).InnerText;
         }
 
         /// <summary>An appSettings value of the program's app.config (the tests run with it).</summary>
@@ -94,7 +52,7 @@ namespace Lottery.Tests
                 grid.CurrentCell = grid.Rows[2].Cells[0];
                 Click(f, "btnDel_Click");
 
-                Assert.Equal(Texts.GetString("mbxSaveConfigSucc"), ShownMessage(() => Click(f, "btnSave_Click")));
+                Assert.Equal(TestData.ResourceText("mbxSaveConfigSucc"), TestData.AnswerMessageBoxes(() => Click(f, "btnSave_Click"), DialogResult.OK).Last());
                 Assert.Equal("1一等奖1111000,2二等奖2241000", data.Sql("select group_concat(id||name||pageNumber||enterNumber||totalNumber||timeInterval, ',') from lotteryType"));
                 Assert.Equal(5, main._totalNeedLotteryNum);
                 TestData.Call(main, "setCurrLotteryType", "二等奖");
@@ -117,7 +75,7 @@ namespace Lottery.Tests
                 FormMain main = data.Start();
                 FormSetLotType f = OpenLotType(main, 5, new object[] { name, pageNumber, 1, totalNumber, 1000 });
 
-                Assert.Equal(Texts.GetString(message), ShownMessage(() => Click(f, "btnSave_Click")));
+                Assert.Equal(TestData.ResourceText(message), TestData.AnswerMessageBoxes(() => Click(f, "btnSave_Click"), DialogResult.OK).Last());
                 Assert.Equal("1二等奖", data.Sql("select group_concat(id||name) from lotteryType"));
                 main.Close();
             }
@@ -162,7 +120,8 @@ namespace Lottery.Tests
                 Click(f, "btnAdd_Click");
                 ((DataTable)TestData.Get<DataGridView>(f, "dGridPeople").DataSource).Rows[1]["name"] = "人员2";
 
-                Assert.Equal(Texts.GetString("mbxNewPeopleEmptyNameOrID"), ShownMessage(() => Click(f, "btnSave_Click")));
+                Assert.Equal(TestData.ResourceText("mbxNewPeopleEmptyNameOrID"),
+                             TestData.AnswerMessageBoxes(() => Click(f, "btnSave_Click"), DialogResult.OK).Last());
                 Assert.Equal(1L, data.Sql("select count(*) from users"));
                 main.Close();
             }
@@ -184,10 +143,10 @@ namespace Lottery.Tests
                 TestData.Get<RadioButton>(f, "radBtnHitOpen").Checked = true;
                 TestData.Call(f, "linkLblOk_LinkClicked", null, null);
 
-                Assert.Equal("公司年会", Setting("gameTitleContent"));
-                Assert.Equal(idBack, Setting("idBack"));
-                Assert.Equal("50", Setting("rollingImgSpeed"));
-                Assert.Equal("manual", Setting("stopLotteryMode"));
+                Assert.Equal("公司年会", TestData.ReadSetting("gameTitleContent"));
+                Assert.Equal(idBack, TestData.ReadSetting("idBack"));
+                Assert.Equal("50", TestData.ReadSetting("rollingImgSpeed"));
+                Assert.Equal("manual", TestData.ReadSetting("stopLotteryMode"));
                 Assert.Equal("manual", main._stopLotteryMode);
                 main.Close();
             }
@@ -224,7 +183,8 @@ namespace Lottery.Tests
                 f.Show();
                 ((DataTable)TestData.Get<DataGridView>(f, "dGridType").DataSource).Rows[0]["enterNumber"] = 2;
 
-                Assert.Equal(Texts.GetString("mbxIllegalEnterNumber"), ShownMessage(() => TestData.Call(f, "linkLblOk_LinkClicked", null, null)));
+                Assert.Equal(TestData.ResourceText("mbxIllegalEnterNumber"),
+                             TestData.AnswerMessageBoxes(() => TestData.Call(f, "linkLblOk_LinkClicked", null, null), DialogResult.OK).Last());
                 Assert.Equal(before, File.ReadAllText("../../Settings.xml"));
                 Assert.Equal(1L, data.Sql("select enterNumber from lotteryType"));
                 main.Close();
@@ -238,16 +198,14 @@ namespace Lottery.Tests
             {
                 data.People(1);
                 FormMain main = data.Start();
-                XmlDocument doc = new XmlDocument();
-                doc.Load("../../Settings.xml");
-                doc.SelectSingleNode("//settings/formBack").InnerText = "../../img/standBy.jpg";
-                doc.SelectSingleNode("//settings/titleLine1FontColor").InnerText = "Aqua";
-                doc.Save("../../Settings.xml");
+                TestData.WriteSetting("formBack", "../../img/standBy.jpg");
+                TestData.WriteSetting("titleLine1FontColor", "Aqua");
                 TestData.Get<Label>(main, "lblPartyName_line1").ForeColor = Color.Aqua;
 
-                Assert.Equal(Texts.GetString("mbxRestoreDefaultSucc"), ShownMessage(() => Click(main, "menuItem24_Click")));
-                Assert.Equal(Default("defaultFormBack"), Setting("formBack"));
-                Assert.Equal(Default("defaultLotteryTitleFontColor_L1"), Setting("titleLine1FontColor"));
+                Assert.Equal(TestData.ResourceText("mbxRestoreDefaultSucc"),
+                             TestData.AnswerMessageBoxes(() => Click(main, "menuItem24_Click"), DialogResult.OK).Last());
+                Assert.Equal(Default("defaultFormBack"), TestData.ReadSetting("formBack"));
+                Assert.Equal(Default("defaultLotteryTitleFontColor_L1"), TestData.ReadSetting("titleLine1FontColor"));
                 Assert.Equal(Color.FromName(Default("defaultLotteryTitleFontColor_L1")), TestData.Get<Label>(main, "lblPartyName_line1").ForeColor);
                 main.Close();
             }

@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Resources;
+using System.Windows.Forms;
+using System.Xml;
 using Mono.Data.Sqlite;
 using Xunit;
 
@@ -76,6 +81,100 @@ namespace Lottery.Tests
         public static object Call(object obj, string method, params object[] args)
         {
             return obj.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(obj, args);
+        }
+
+        /// <summary>Sets a field of obj, private or public.</summary>
+        public static void SetField(object obj, string field, object value)
+        {
+            obj.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(obj, value);
+        }
+
+        /// <summary>The text of a Properties.Resources entry.</summary>
+        public static string ResourceText(string name)
+        {
+            return new ResourceManager("Lottery.Properties.Resources", typeof(FormMain).Assembly).GetString(name);
+        }
+
+        /// <summary>A value of the copy's Settings.xml (read from the current directory, as the program does).</summary>
+        public static string ReadSetting(string name)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load("../../Settings.xml");
+            return doc.SelectSingleNode("//settings/" + name).InnerText;
+        }
+
+        /// <summary>Writes a value into the copy's Settings.xml.</summary>
+        public static void WriteSetting(string name, string value)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load("../../Settings.xml");
+            doc.SelectSingleNode("//settings/" + name).InnerText = value;
+            doc.Save("../../Settings.xml");
+        }
+
+        /// <summary>
+        /// Runs action while a UI timer answers each message box it shows (Mono's MessageBoxForm) with the next of
+        /// answers (the last one for any further box); returns the boxes' texts in order.
+        /// </summary>
+        public static List<string> AnswerMessageBoxes(Action action, params DialogResult[] answers)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>()
+                         .Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible && f.DialogResult == DialogResult.None).ToArray())
+                {
+                    texts.Add(Get<string>(box, "msgbox_text"));
+                    box.DialogResult = answers[Math.Min(texts.Count, answers.Length) - 1];
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        /// <summary>
+        /// Runs action while a UI timer hands the first visible window of the named type it opens to handle, which
+        /// closes it (run after that tick, so that the timers of the boxes it shows still tick). An error of handle
+        /// closes the window and is thrown after action. Returns whether such a window was handled.
+        /// </summary>
+        public static bool HandleWindow(Action action, string typeName, Action<Form> handle)
+        {
+            Exception error = null;
+            bool handled = false;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == typeName);
+                if (window == null) return;
+                timer.Stop();
+                handled = true;
+                window.BeginInvoke((MethodInvoker)delegate
+                {
+                    try { handle(window); }
+                    catch (Exception e) { error = e; window.Close(); }
+                });
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            if (error != null)
+                throw new Exception(error.Message, error);
+            return handled;
         }
 
         private static void CopyDir(string from, string to)
