@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -98,6 +99,26 @@ namespace Lottery.Tests
                 Assert.Equal(0, TestData.Get<int>(form, "totalLotteried"));
                 Assert.Equal(new[] { "1", "2", "3" }, form.noLotteryList);
                 Assert.Equal(new[] { "0", "0" }, Flags(data));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void WithdrawIsRefusedInTheWaitingStateAndByTheRegistrationCheck()
+        {
+            using (TestData data = new TestData())
+            {
+                FormMain form = StartWithWinners(data);
+                bool withdrawn = true;
+                List<string> texts = TestData.AnswerMessageBoxes(() => withdrawn = (bool)TestData.Call(form, "withDrawLatestLotteryResult"), DialogResult.OK);
+                Assert.False(withdrawn);
+                Assert.Equal(TestData.ResourceText("mbxRedrawInWaitingLotteryState"), texts.Single());
+
+                // While a prize is being drawn: with no key the registration check refuses, the winner stays.
+                TestData.Get<Label>(form, "lblCurrLottery").Visible = true;
+                TargetInvocationException refused = Assert.Throws<TargetInvocationException>(() => TestData.Call(form, "withDrawLatestLotteryResult"));
+                Assert.IsType<NotSupportedException>(refused.InnerException);
+                Assert.Equal(2L, data.Sql("select lottery from users where id='2'"));
                 form.Close();
             }
         }
