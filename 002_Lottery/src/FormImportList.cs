@@ -174,11 +174,11 @@ namespace Lottery
         {
             if (FormMain._currLang == FormMain.Lang.CHS)
             {
-                Process.Start("xdg-open", "\"../../excel/导入抽奖人员模板.xls\"");
+                CommonLib.visitHypelinkWithDefaultBrowser(Path.GetFullPath("../../excel/导入抽奖人员模板.xls"));
             }
             else
             {
-                Process.Start("xdg-open", "\"../../excel/Import participators template.xls\"");
+                CommonLib.visitHypelinkWithDefaultBrowser(Path.GetFullPath("../../excel/Import participators template.xls"));
             }
         }
 

@@ -1,8 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -31,7 +29,7 @@ namespace Lottery.Tests
                 Assert.True(TestData.Get<LinkLabel>(help, "linkLblLastPage").Visible);
 
                 LinkLabel first = TestData.Get<LinkLabel>(help, "linkLblContent1");
-                string opened = Opened(data, () => TestData.Call(help, "linkLblContent_LinkClicked", first, new LinkLabelLinkClickedEventArgs(first.Links[0])));
+                string opened = data.OpenedWithHostOpener(() => TestData.Call(help, "linkLblContent_LinkClicked", first, new LinkLabelLinkClickedEventArgs(first.Links[0])));
                 Assert.Equal("file://" + data.Root + "/help/help.htm#_Toc107", opened);
                 Assert.Contains("<h2 id=\"_Toc107\">7. 如何开始和停止抽奖？</h2>", File.ReadAllText(Path.Combine(data.Root, "help/help.htm")));
                 help.Close();
@@ -61,7 +59,7 @@ namespace Lottery.Tests
             {
                 data.People(2, "一等奖", 1, 1);
                 FormMain form = data.Start();
-                Assert.Equal("file://" + data.Root + "/help/help.htm", Opened(data, () => TestData.Call(form, "menuItem22_Click", null, EventArgs.Empty)));
+                Assert.Equal("file://" + data.Root + "/help/help.htm", data.OpenedWithHostOpener(() => TestData.Call(form, "menuItem22_Click", null, EventArgs.Empty)));
                 File.Delete(Path.Combine(data.Root, "help/help.htm"));
                 Assert.Equal(TestData.ResourceText("mbxHelpFileNotFound"),
                              TestData.AnswerMessageBoxes(() => TestData.Call(form, "menuItem22_Click", null, EventArgs.Empty), DialogResult.OK).Single());
@@ -117,7 +115,7 @@ namespace Lottery.Tests
                                     { "menuItem17_Click", "recommendImageComposer" }, { "menuItem_rec_BidAssist_Click", "recommendBidAissist" },
                                     { "menuItem_rec_TableArranger_Click", "recommendTableArranger" } };
                 for (int i = 0; i < links.GetLength(0); i++)
-                    Assert.Equal(TestData.ResourceText(links[i, 1]), Opened(data, () => TestData.Call(form, links[i, 0], null, EventArgs.Empty)));
+                    Assert.Equal(TestData.ResourceText(links[i, 1]), data.OpenedWithHostOpener(() => TestData.Call(form, links[i, 0], null, EventArgs.Empty)));
                 Assert.Equal("抽奖 1.0.0.0",
                              TestData.AnswerMessageBoxes(() => TestData.Call(form, "menuItem20_Click", null, EventArgs.Empty), DialogResult.OK).Single());
                 form.Close();
@@ -155,28 +153,6 @@ namespace Lottery.Tests
         private static string[] Contents(FormHelp help)
         {
             return Enumerable.Range(1, 4).Select(i => TestData.Get<LinkLabel>(help, "linkLblContent" + i).Text).ToArray();
-        }
-
-        /// <summary>Runs act with a stand-in xdg-open first on PATH; returns the address it was given.</summary>
-        private static string Opened(TestData data, Action act)
-        {
-            string bin = Path.Combine(data.Root, "bin"), log = Path.Combine(data.Root, "opened.txt");
-            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + log + ".tmp' && mv '" + log + ".tmp' '" + log + "'\n");
-            Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
-            File.Delete(log);
-            string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
-            try
-            {
-                act();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
-            }
-            for (int i = 0; i < 100 && !File.Exists(log); i++)
-                Thread.Sleep(50);
-            return File.ReadAllText(log).TrimEnd('\n');
         }
     }
 }

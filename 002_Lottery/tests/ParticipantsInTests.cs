@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Xunit;
@@ -40,30 +38,14 @@ namespace Lottery.Tests
         {
             using (TestData data = new TestData())
             {
-                // a stand-in opener first in PATH writes down the file it was given
-                string bin = Path.Combine(data.Root, "opener"), log = Path.Combine(data.Root, "opened.txt");
-                Directory.CreateDirectory(bin);
-                File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\nreadlink -f \"$1\" > " + log + ".tmp && mv " + log + ".tmp " + log + "\n");
-                Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
-                string path = Environment.GetEnvironmentVariable("PATH");
-                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
                 FormMain form = data.Start();
-                try
+                string opened = data.OpenedWithHostOpener(() => TestData.HandleWindow(() => TestData.Call(form, "menuItem4_Click", null, EventArgs.Empty), "FormImportList", f =>
                 {
-                    TestData.HandleWindow(() => TestData.Call(form, "menuItem4_Click", null, EventArgs.Empty), "FormImportList", f =>
-                    {
-                        TestData.Call(f, "linkLabel1_LinkClicked", null, null);
-                        f.Close();
-                    });
-                    for (int i = 0; i < 100 && !File.Exists(log); i++)
-                        Thread.Sleep(100);
-                }
-                finally
-                {
-                    Environment.SetEnvironmentVariable("PATH", path);
-                }
+                    TestData.Call(f, "linkLabel1_LinkClicked", null, null);
+                    f.Close();
+                }));
                 string template = Path.Combine(data.Root, "excel", "导入抽奖人员模板.xls");
-                Assert.Equal(template, File.ReadAllText(log).Trim());
+                Assert.Equal(template, new Uri(opened).LocalPath);
                 Assert.Equal("id\tname", File.ReadAllLines(template)[0]);
                 form.Close();
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -175,6 +176,28 @@ namespace Lottery.Tests
             if (error != null)
                 throw new Exception(error.Message, error);
             return handled;
+        }
+
+        /// <summary>Runs act with a stand-in xdg-open first on PATH; returns the address it was given.</summary>
+        public string OpenedWithHostOpener(Action act)
+        {
+            string bin = Path.Combine(Root, "bin"), log = Path.Combine(Root, "opened.txt");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + log + ".tmp' && mv '" + log + ".tmp' '" + log + "'\n");
+            Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            File.Delete(log);
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                act();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            for (int i = 0; i < 100 && !File.Exists(log); i++)
+                System.Threading.Thread.Sleep(50);
+            return File.ReadAllText(log).TrimEnd('\n');
         }
 
         private static void CopyDir(string from, string to)
