@@ -835,7 +835,7 @@ namespace Lottery
             FormViewWinners formViewWinners = new FormViewWinners();
             formViewWinners.ShowDialog();
         }
-        private void clearLotteryType()
+        public void clearLotteryType()
         {
             Database db = DatabaseFactory.CreateDatabase("lotteryAccess");
             db.ExecuteNonQuery(CommandType.Text, "delete lotteryType");

@@ -178,7 +178,7 @@ namespace Lottery
                 _mainForm.clearLottery(true, false);
             }
 
-            db.ExecuteNonQuery(CommandType.Text, "delete from [lotteryType]");
+            _mainForm.clearLotteryType();
             int id = 1;
             foreach (DataRow row in dt.Rows)
             {
