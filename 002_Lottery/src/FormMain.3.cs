@@ -76,7 +76,7 @@ namespace Lottery
 			DataSet lotteryTypeDataSet = lotteryAccess.ExecuteDataSet( CommandType.Text, "Select sum(totalNumber) from [lotteryType]" );
 			// Refuses to start when the sum of all category quotas exceeds the people already
 			// drawn plus those still waiting, since the draw would run out of participants.
-			if( Convert.ToInt32( lotteryTypeDataSet.Tables[0].Rows[0][0].ToString() ) > totalLotteried + currNoLotteryNum )
+			if( ( lotteryTypeDataSet.Tables[0].Rows[0].IsNull( 0 ) ? 0 : Convert.ToInt32( lotteryTypeDataSet.Tables[0].Rows[0][0].ToString() ) ) > totalLotteried + currNoLotteryNum )
 			{
 				MessageBox.Show( Properties.Resources.mbxOnLotterOutofParticipators );
 				return ;

@@ -51,6 +51,19 @@ namespace Lottery.Tests
         }
 
         [Fact]
+        public void StartWithNoPrizeTypesShowsTheProgramsMessage()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(3);
+                FormMain form = data.Start();
+                Assert.Equal(TestData.ResourceText("mbxEmptyLotteryTypeInLottery"), TestData.AnswerMessageBoxes(
+                    () => TestData.Call(form, "menuItem10_Click", null, EventArgs.Empty), DialogResult.OK).Single());
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void FormTypeSelListsThePrizesWithWinnersLeftAndAClickChoosesOne()
         {
             using (TestData data = new TestData())
