@@ -265,7 +265,7 @@ namespace Lottery
         /// quote it does not contain. When it holds both kinds, it is split at each single quote
         /// and rejoined with concat(): a'b"c becomes concat('a',"'",'b"c').
         /// </summary>
-        private static string toXPathLiteral(string value)
+        internal static string toXPathLiteral(string value)
         {
             if (value.IndexOf('\'') < 0)
             {
@@ -419,9 +419,10 @@ namespace Lottery
 
             }
 
-            // i reaches Count only when the last match is on this page. For example, with 10
-            // matches and _firstPage 8, slots 1–2 are filled, i ends at 10, and next is hidden.
-            if (i == searchedNodes.Count)
+            // i reaches Count when the last match is on this page, and passes it when the search
+            // text was edited to fewer matches. For example, with 10 matches and _firstPage 8,
+            // slots 1–2 are filled, i ends at 10, and next is hidden.
+            if (i >= searchedNodes.Count)
             {
                 linkLblNextPage.Visible = false;
             }

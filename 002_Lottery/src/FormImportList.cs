@@ -456,6 +456,11 @@ namespace Lottery
                         }
                         else
                         {
+                            if (onImportNum >= FormMain._MaxPeople)
+                            {
+                                MessageBox.Show(Resources.mbxTooManyPeople);
+                                break;
+                            }
                             // users takes three values; imported rows always get 0 in the third.
                             string strSQL = "insert into [users] values(?,?,0)";
                             DbCommand cmdInsert = db.GetSqlStringCommand(strSQL);
@@ -464,11 +469,6 @@ namespace Lottery
                             db.AddInParameter(cmdInsert, "@name", DbType.String, dataReader.GetValue(1).ToString());
                             db.ExecuteNonQuery(cmdInsert);
                             onImportNum++;
-                            if (onImportNum > FormMain._MaxPeople)
-                            {
-                                MessageBox.Show(Resources.mbxTooManyPeople);
-                                break;
-                            }
                             rowNum++;
                             // For example, row 30 of 120 shows 25.
                             progressBar.Value = Convert.ToInt32(rowNum * 100.0 / totalCount);    
@@ -528,6 +528,11 @@ namespace Lottery
                     {
                         MessageBox.Show(Resources.mbxImportPeopleFail + ex.Message);
                     }
+                    if (dataReader != null)
+                    {
+                        dataReader.Close();
+                    }
+                    cnn.Close();
                 }
 
             }

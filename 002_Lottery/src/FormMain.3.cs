@@ -335,8 +335,9 @@ namespace Lottery
                     if (reader.NodeType == XmlNodeType.Element && reader.Name.ToString() == "lottery" )
                     {
                         reader.Read();
-                        picBoxPhotoBack.Image = Image.FromFile(reader.Value, true);
-                        picBoxPhotoFront.Visible = false;
+                        Image gif = Image.FromFile(reader.Value, true);
+                        // 控件只在窗体自己的线程中修改；抽奖已停止则不再显示
+                        this.BeginInvoke( (MethodInvoker)delegate { if( _displayingLotteryEffect ) { picBoxPhotoBack.Image = gif; picBoxPhotoFront.Visible = false; } } );
 						
 					}
                 }
@@ -359,7 +360,8 @@ namespace Lottery
 				// The modulo wraps the shuffled order so the photos repeat for as long as the
 				// effect runs.
 				Image img = _photoesImgArray.GetImg( photoDisplayList[j%_photoesImgNum] );
-                picBoxPhotoFront.BackgroundImage = img;
+                // 控件只在窗体自己的线程中修改；抽奖已停止则不再显示
+                this.BeginInvoke( (MethodInvoker)delegate { if( _displayingLotteryEffect ) picBoxPhotoFront.BackgroundImage = img; } );
                 Thread.Sleep(_openingEffectSpeed);
 				j ++ ;
 			}
@@ -384,7 +386,8 @@ namespace Lottery
 			{
                 // An empty image array makes the modulo divide by zero, so at least one rolling
                 // image is required.
-                picBoxPhotoFront.BackgroundImage = _rollingImgArray.GetImg(imgDisplayList[j % _rollingImgArray.GetArrayLength()]);
+                Image img = _rollingImgArray.GetImg(imgDisplayList[j % _rollingImgArray.GetArrayLength()]);
+                this.BeginInvoke( (MethodInvoker)delegate { if( _displayingLotteryEffect ) picBoxPhotoFront.BackgroundImage = img; } );
                 Thread.Sleep(_rollingImgSpeed);
 				j ++ ;
 			}
@@ -407,7 +410,8 @@ namespace Lottery
 
 			while( _displayingLotteryEffect )
 			{
-                lblID.Text = numberDisplayList[j % numberDisplayList.Length];
+                string id = numberDisplayList[j % numberDisplayList.Length];
+                this.BeginInvoke( (MethodInvoker)delegate { if( _displayingLotteryEffect ) lblID.Text = id; } );
                 Thread.Sleep(_pureModeRollingNumSpeed);
 				j ++ ;
 			}

@@ -90,6 +90,17 @@ namespace Lottery
                 return false;
             }
 
+            //删除缺席者前先确认人数足够，此时尚未撤销任何结果
+            if (result == DialogResult.Yes)
+            {
+                DataSet totalLotteryTypeTotalNumSet = db.ExecuteDataSet(CommandType.Text, "Select sum(totalNumber) from [lotteryType]");
+                if (Convert.ToInt32(totalLotteryTypeTotalNumSet.Tables[0].Rows[0][0].ToString()) >= totalLotteried + currNoLotteryNum)
+                {
+                    MessageBox.Show(Properties.Resources.mbxNoPeopleToRemoveWhenLottery);
+                    return false;
+                }
+            }
+
 
             DataSet globalSettingSet = new DataSet();//通过Dataset.readXml()函数用于读寻globle节点
             globalSettingSet.ReadXml(@"../../Settings.xml");
@@ -357,7 +368,7 @@ namespace Lottery
             xmlnsManager.AddNamespace("rd", "urn:newRedlist-schema");
             XmlElement xmlroot = xmldoc.DocumentElement;
 
-            XmlNode currentNode = xmlroot.SelectSingleNode("descendant::rd:redList[rd:id='" + currBingleID2 + "']", xmlnsManager);
+            XmlNode currentNode = xmlroot.SelectSingleNode("descendant::rd:redList[rd:id=" + FormHelp.toXPathLiteral(currBingleID2) + "]", xmlnsManager);
             if (currentNode != null)
             {
                 //修改
@@ -376,12 +387,6 @@ namespace Lottery
 
             if (result == DialogResult.Yes)
             {
-                DataSet totalLotteryTypeTotalNumSet = db.ExecuteDataSet(CommandType.Text, "Select sum(totalNumber) from [lotteryType]");
-                if (Convert.ToInt32(totalLotteryTypeTotalNumSet.Tables[0].Rows[0][0].ToString()) >= totalLotteried + currNoLotteryNum)
-                {
-                    MessageBox.Show(Properties.Resources.mbxNoPeopleToRemoveWhenLottery);
-                    return false;
-                }
                 currNoLotteryNum--;
                 strSQL = "delete from [users] where [id]=@id";
                 userCmd = db.GetSqlStringCommand(strSQL);
@@ -418,7 +423,7 @@ namespace Lottery
                 xmlnsManager.AddNamespace("rd", "urn:newRedlist-schema");
                 xmlroot = xmldoc.DocumentElement;
 
-                currentNode = xmlroot.SelectSingleNode("descendant::rd:redList[rd:id='" + currBingleID2 + "']", xmlnsManager);
+                currentNode = xmlroot.SelectSingleNode("descendant::rd:redList[rd:id=" + FormHelp.toXPathLiteral(currBingleID2) + "]", xmlnsManager);
                 if (currentNode != null)
                 {
                     currentNode.ParentNode.RemoveChild(currentNode);
@@ -588,7 +593,7 @@ namespace Lottery
         {
             for (int i = indexArray.Length - 1; i >= 0; i--)
             {
-                int randomIndex = new Random(getRandomSeed()).Next(indexArray.Length);
+                int randomIndex = new Random(getRandomSeed()).Next(i + 1);
                 int temp = indexArray[i];
                 indexArray[i] = indexArray[randomIndex];
                 indexArray[randomIndex] = temp;
@@ -601,7 +606,7 @@ namespace Lottery
             for (int i = indexArray.Length - 1; i >= 0; i--)
             {
 
-                int randomIndex = new Random(getRandomSeed()).Next(indexArray.Length);
+                int randomIndex = new Random(getRandomSeed()).Next(i + 1);
 
                 string temp = indexArray[i];
 
@@ -665,6 +670,7 @@ namespace Lottery
                 }
             }
 
+            g.Dispose();
             ctl.Font = autoFont;
             ctl.Text = content;
             ctl.Refresh();
@@ -786,6 +792,7 @@ namespace Lottery
                     lblPartyName_line2.Location = new Point(lblPartyName_line2.Location.X, lblPartyName_line2.Location.Y - centerline);
                 }
             }
+            g0.Dispose();
             lblPartyName_line1.Refresh();
             lblPartyName_line2.Refresh();
         }

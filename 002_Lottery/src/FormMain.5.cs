@@ -118,7 +118,8 @@ namespace Lottery
             Database db = DatabaseFactory.CreateDatabase("lotteryAccess");
             string strSum = "Select sum(totalNumber) from [lotteryType]";
 
-            int sumNum = Convert.ToInt32(db.ExecuteScalar(CommandType.Text, strSum));
+            object sum = db.ExecuteScalar(CommandType.Text, strSum);
+            int sumNum = sum == DBNull.Value ? 0 : Convert.ToInt32(sum); //还没有设置奖项时总数为空
             return sumNum;
         }
 
@@ -266,6 +267,7 @@ namespace Lottery
             int _screenWidth = System.Windows.Forms.SystemInformation.PrimaryMonitorSize.Width;
             Graphics g = this.CreateGraphics();
             SizeF sf = g.MeasureString(lblTips.Text.ToString(), lblTips.Font);
+            g.Dispose();
             lblTips.Size = new Size(Convert.ToInt32(sf.Width) + 20, Convert.ToInt32(sf.Height));
             if (lblTips.Width < _screenWidth)
             {
@@ -406,6 +408,13 @@ namespace Lottery
                 PlaySound(null, null, SND_FILENAME | SND_LOOP | SND_NODEFAULT | SND_ASYNC);//停止原来的背景音乐，并清空播放列表
                 PlaySound(musicFile, null, SND_FILENAME | SND_LOOP | SND_NODEFAULT | SND_ASYNC);//设置新的背景音乐，并开始播放
             }
+        }
+
+        //颜色按其名称保存；没有名称的颜色(如字体对话框所选)的名称是 ARGB 十六进制值，如 ff800000
+        public static Color getColorByName(string name)
+        {
+            Color color = Color.FromName(name);
+            return color.IsKnownColor ? color : Color.FromArgb(Convert.ToInt32(name, 16));
         }
 
         public void saveConfigFonts(Font lblBinFont, Color lblBinColor, Font lblNumberFont, Color numberFontColor, Font currLotteryFont, Color currLotteryFontColor, Font lblTipFont, Color lblTipColor, Font lotteryTitleFont_L1, Color lotteryTitleColor_L1, Font lotteryTitleFont_L2, Color lotteryTitleColor_L2)
@@ -553,8 +562,9 @@ namespace Lottery
                     if (Reader.Name.ToString() == "binBack")
                     {
                         Reader.Read();
-                        Image temp = Image.FromFile(Reader.Value, true);
-                        temp = temp.GetThumbnailImage(lblBin1.Width, lblBin1.Height, null, new IntPtr());
+                        Image binBack = Image.FromFile(Reader.Value, true);
+                        Image temp = binBack.GetThumbnailImage(lblBin1.Width, lblBin1.Height, null, new IntPtr());
+                        binBack.Dispose();
                         lblBin1.Image = temp;
                         lblBin2.Image = temp;
                         lblBin3.Image = temp;
@@ -630,26 +640,26 @@ namespace Lottery
                     else if (Reader.Name.ToString() == "tipColor")
                     {
                         Reader.Read();
-                        lblTips.ForeColor = Color.FromName(Reader.Value);
+                        lblTips.ForeColor = getColorByName(Reader.Value);
                     }
                     else if (Reader.Name.ToString() == "numberColor" && _lotMode == LotteryMode.Photo)
                     {
                         Reader.Read();
-                        lblID.ForeColor = Color.FromName(Reader.Value);
+                        lblID.ForeColor = getColorByName(Reader.Value);
                     }
                     else if (Reader.Name.ToString() == "winnerListColor")
                     {
                         Reader.Read();
-                        lblBin1.ForeColor = Color.FromName(Reader.Value);
-                        lblBin2.ForeColor = Color.FromName(Reader.Value);
-                        lblBin3.ForeColor = Color.FromName(Reader.Value);
-                        lblBin4.ForeColor = Color.FromName(Reader.Value);
-                        lblBin5.ForeColor = Color.FromName(Reader.Value);
-                        lblBin6.ForeColor = Color.FromName(Reader.Value);
-                        lblBin7.ForeColor = Color.FromName(Reader.Value);
-                        lblBin8.ForeColor = Color.FromName(Reader.Value);
-                        lblBin9.ForeColor = Color.FromName(Reader.Value);
-                        lblBin10.ForeColor = Color.FromName(Reader.Value);
+                        lblBin1.ForeColor = getColorByName(Reader.Value);
+                        lblBin2.ForeColor = getColorByName(Reader.Value);
+                        lblBin3.ForeColor = getColorByName(Reader.Value);
+                        lblBin4.ForeColor = getColorByName(Reader.Value);
+                        lblBin5.ForeColor = getColorByName(Reader.Value);
+                        lblBin6.ForeColor = getColorByName(Reader.Value);
+                        lblBin7.ForeColor = getColorByName(Reader.Value);
+                        lblBin8.ForeColor = getColorByName(Reader.Value);
+                        lblBin9.ForeColor = getColorByName(Reader.Value);
+                        lblBin10.ForeColor = getColorByName(Reader.Value);
                     }
                     else if (Reader.Name.ToString() == "titleLine1Font")
                     {
@@ -669,7 +679,7 @@ namespace Lottery
                     else if (Reader.Name.ToString() == "titleLine1FontColor")
                     {
                         Reader.Read();
-                        lblPartyName_line1.ForeColor = Color.FromName(Reader.Value);
+                        lblPartyName_line1.ForeColor = getColorByName(Reader.Value);
                     }
                     else if (Reader.Name.ToString() == "titleLine2Font")
                     {
@@ -689,7 +699,7 @@ namespace Lottery
                     else if (Reader.Name.ToString() == "titleLine2FontColor")
                     {
                         Reader.Read();
-                        lblPartyName_line2.ForeColor = Color.FromName(Reader.Value);
+                        lblPartyName_line2.ForeColor = getColorByName(Reader.Value);
                     }
                     else if (Reader.Name.ToString() == "pureNumLotteryFontName" && _lotMode == LotteryMode.Number)
                     {
@@ -709,7 +719,7 @@ namespace Lottery
                     else if (Reader.Name.ToString() == "pureNumLotteryFontColor" && _lotMode == LotteryMode.Number)
                     {
                         Reader.Read();
-                        lblID.ForeColor = Color.FromName(Reader.Value);
+                        lblID.ForeColor = getColorByName(Reader.Value);
                     }
                     else if (Reader.Name.ToString() == "pureNumLotteryBackImg" && _lotMode == LotteryMode.Number)
                     {

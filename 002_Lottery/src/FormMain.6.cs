@@ -247,8 +247,9 @@ namespace Lottery
         {
             try
             {
-                Image defaultImg = Image.FromFile(System.Configuration.ConfigurationManager.AppSettings["defaultBinBack"], true);
-                defaultImg = defaultImg.GetThumbnailImage(this.lblBin1.Width, this.lblBin1.Height, null, IntPtr.Zero);
+                Image defaultBinBack = Image.FromFile(System.Configuration.ConfigurationManager.AppSettings["defaultBinBack"], true);
+                Image defaultImg = defaultBinBack.GetThumbnailImage(this.lblBin1.Width, this.lblBin1.Height, null, IntPtr.Zero);
+                defaultBinBack.Dispose();
                 this.lblBin1.Image = defaultImg;
                 this.lblBin2.Image = defaultImg;
                 this.lblBin3.Image = defaultImg;

@@ -89,9 +89,7 @@ namespace Lottery
                 snode = xdoc.SelectSingleNode("//settings/idBack/text()");
                 lblID.Image = System.Drawing.Image.FromFile(Path.GetFullPath(snode.Value.ToString()));
                 snode = xdoc.SelectSingleNode("//settings/numberColor/text()");
-                // Color.FromName gives a transparent colour with all components zero for an
-                // unknown name; it does not throw.
-                lblID.ForeColor = Color.FromName(snode.Value.ToString());
+                lblID.ForeColor = getColorByName(snode.Value.ToString());
             }
             else
             {
@@ -133,7 +131,7 @@ namespace Lottery
                 _fontLblID = lblID.Font;
 
                 snode = xdoc.SelectSingleNode("//settings/pureNumLotteryFontColor/text()");
-                lblID.ForeColor = Color.FromName(snode.Value.ToString());
+                lblID.ForeColor = getColorByName(snode.Value.ToString());
 
                 snode = xdoc.SelectSingleNode("//settings/pureNumLotteryBackSizeStyle/text()");
                 int backStyle = System.Convert.ToInt32(snode.Value.ToString());
@@ -226,6 +224,7 @@ namespace Lottery
                 // GetThumbnailImage stretches the image to the exact size with no regard for its
                 // aspect ratio.
                 lblID.Image = oriImg.GetThumbnailImage(newSize.Width, newSize.Height, null, new System.IntPtr());
+                oriImg.Dispose();
             }
         }
 

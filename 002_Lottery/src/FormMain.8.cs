@@ -45,7 +45,7 @@ namespace Lottery
             _fontLblBin = lblBin1.Font;
             lblCurrLottery.Font = new Font(setting["currLotteryFontName"].ToString(), (float)Convert.ToDouble(setting["currLotteryFontSize"]),
                                            (FontStyle)Convert.ToInt32(setting["currLotteryFontStyle"]));
-            lblCurrLottery.ForeColor = Color.FromName(setting["currLotteryFontColor"].ToString());
+            lblCurrLottery.ForeColor = getColorByName(setting["currLotteryFontColor"].ToString());
             lblPartyName_line1.Text = setting["gameTitleContent"].ToString();
             if (setting["gameTitleContentLine2"].ToString().Trim() != "null")
             {
@@ -80,14 +80,7 @@ namespace Lottery
                 if (Convert.ToInt32(user["lottery"]) != 0)
                     noLotteryList[currNoLotteryNum + totalLotteried++] = user["id"].ToString();
             }
-            try
-            {
-                _totalNeedLotteryNum = getOnLotteryNum();
-            }
-            catch (InvalidCastException) //还没有设置奖项时总数为空
-            {
-                _totalNeedLotteryNum = 0;
-            }
+            _totalNeedLotteryNum = getOnLotteryNum();
 
             if (_openingEffectMode == OpenPhotoEffect.PhotoSwitch)
                 initPhotoesArray(displayProcessBar, coverInc);

@@ -129,7 +129,7 @@ namespace Lottery
                         photoFrameY_int = _resolution.normalMode_showPhotoY + _mainMenuHeight;   //    a2	1080p不足部分	87.4	125	height框高度
 
                         // 右侧始发地点
-                        barX_int = System.Convert.ToInt32(screenWidth / 2.0) + System.Convert.ToInt32(_resolution.normalMode_colGap_winnerandFrame_SingleCol / 2.0);  //      getawardlist 距离 照片框 = 16    2	1080p不足部分	87.4	photo框宽度
+                        barX_int = photoFrameX_int + photoFrame_Width_int + _resolution.normalMode_colGap_winnerandFrame_SingleCol;  //      getawardlist 距离 照片框 = 16    2	1080p不足部分	87.4	photo框宽度
                     }
 
 

@@ -560,6 +560,7 @@ namespace Lottery
                 // 提取图像文件名及图像地址
                 int ind = photoPathArray[i].LastIndexOf('.');
                 int sep = photoPathArray[i].LastIndexOfAny(new char[] { '\\', Path.DirectorySeparatorChar });
+                if (ind < sep) continue; // 无扩展名的文件不是照片
                 currID = photoPathArray[i].Substring(sep + 1, ind - sep - 1);
                 if (currID == "default")
                 {

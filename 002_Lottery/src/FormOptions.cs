@@ -125,6 +125,10 @@ namespace Lottery
         /// </summary>
         private bool _previewingOpeningEffect;
         /// <summary>
+        /// Counts the preview starts; each loop gets its number and ends once a newer one starts.
+        /// </summary>
+        private int _previewRun;
+        /// <summary>
         /// These fonts stay null, and the colours below stay Transparent, until a font is picked in
         /// this session. They are passed to saveConfigFonts in that state.
         /// </summary>
@@ -276,12 +280,12 @@ namespace Lottery
             // The stored integer is a FontStyle flag set. 1 is Bold and 2 is Italic, so 3 is Bold
             // and Italic.
             fontStyle = (FontStyle)Convert.ToInt32(ds.Tables[0].Rows[0]["titleLine1FontStyle"].ToString());
-            _mainForm.setLotteryTitle_L1(new Font(fontName, fontSize, fontStyle), Color.FromName(ds.Tables[0].Rows[0]["titleLine1FontColor"].ToString()));
+            _mainForm.setLotteryTitle_L1(new Font(fontName, fontSize, fontStyle), FormMain.getColorByName(ds.Tables[0].Rows[0]["titleLine1FontColor"].ToString()));
 
             fontSize = (float)Convert.ToDouble(ds.Tables[0].Rows[0]["titleLine2FontSize"].ToString());
             fontName = ds.Tables[0].Rows[0]["titleLine2Font"].ToString();
             fontStyle = (FontStyle)Convert.ToInt32(ds.Tables[0].Rows[0]["titleLine2FontStyle"].ToString());
-            _mainForm.setLotteryTitle_L2(new Font(fontName, fontSize, fontStyle), Color.FromName(ds.Tables[0].Rows[0]["titleLine2FontColor"].ToString()));
+            _mainForm.setLotteryTitle_L2(new Font(fontName, fontSize, fontStyle), FormMain.getColorByName(ds.Tables[0].Rows[0]["titleLine2FontColor"].ToString()));
 
 
             //根据上次配置的纯数字滚动速度初始化抽奖界面
@@ -384,7 +388,7 @@ namespace Lottery
 
                 // fontName, fontSize and fontStyle still hold the pure-number values read above.
                 // This call depends on those reads coming after the title font reads.
-                _mainForm.setFont_LblID(new Font(fontName, fontSize, fontStyle), Color.FromName(ds.Tables[0].Rows[0]["pureNumLotteryFontColor"].ToString()));
+                _mainForm.setFont_LblID(new Font(fontName, fontSize, fontStyle), FormMain.getColorByName(ds.Tables[0].Rows[0]["pureNumLotteryFontColor"].ToString()));
 
                 if (_mainForm._openingEffectMode == FormMain.OpenPhotoEffect.PhotoSwitch)
                 {
@@ -2170,7 +2174,7 @@ namespace Lottery
             Font fontInit = new Font(ds.Tables[0].Rows[0]["tipFontName"].ToString(), (float)Convert.ToDouble(ds.Tables[0].Rows[0]["tipFontSize"].ToString()), (FontStyle)Convert.ToInt32(ds.Tables[0].Rows[0]["tipFontStyle"].ToString()));
 
             fontDialog1.Font = fontInit;
-            fontDialog1.Color = Color.FromName(ds.Tables[0].Rows[0]["tipColor"].ToString());
+            fontDialog1.Color = FormMain.getColorByName(ds.Tables[0].Rows[0]["tipColor"].ToString());
 
             if (fontDialog1.ShowDialog() != DialogResult.Cancel)
             {
@@ -2196,7 +2200,7 @@ namespace Lottery
             Font fontInit = new Font(ds.Tables[0].Rows[0]["winnerListFontName"].ToString(), (float)Convert.ToDouble(ds.Tables[0].Rows[0]["winnerListFontSize"].ToString()), (FontStyle)Convert.ToInt32(ds.Tables[0].Rows[0]["winnerListFontStyle"].ToString()));
 
             fontDialog1.Font = fontInit;
-            fontDialog1.Color = Color.FromName(ds.Tables[0].Rows[0]["winnerListColor"].ToString());
+            fontDialog1.Color = FormMain.getColorByName(ds.Tables[0].Rows[0]["winnerListColor"].ToString());
             
             if( fontDialog1.ShowDialog() != DialogResult.Cancel)
             {			
@@ -2222,7 +2226,7 @@ namespace Lottery
             Font fontInit = new Font(ds.Tables[0].Rows[0]["numberFontName"].ToString(), (float)Convert.ToDouble(ds.Tables[0].Rows[0]["numberFontSize"].ToString()), (FontStyle)Convert.ToInt32(ds.Tables[0].Rows[0]["numberFontStyle"].ToString()));
 
             fontDialog1.Font = fontInit;
-            fontDialog1.Color = Color.FromName(ds.Tables[0].Rows[0]["numberColor"].ToString());
+            fontDialog1.Color = FormMain.getColorByName(ds.Tables[0].Rows[0]["numberColor"].ToString());
             
             if(fontDialog1.ShowDialog() != DialogResult.Cancel)
             {
@@ -2244,7 +2248,7 @@ namespace Lottery
             Font fontInit = new Font(ds.Tables[0].Rows[0]["currLotteryFontName"].ToString(), (float)Convert.ToDouble(ds.Tables[0].Rows[0]["currLotteryFontSize"].ToString()), (FontStyle)Convert.ToInt32(ds.Tables[0].Rows[0]["currLotteryFontStyle"].ToString()));
 
             fontDialog1.Font = fontInit;
-            fontDialog1.Color = Color.FromName(ds.Tables[0].Rows[0]["currLotteryFontColor"].ToString());
+            fontDialog1.Color = FormMain.getColorByName(ds.Tables[0].Rows[0]["currLotteryFontColor"].ToString());
 
             if (fontDialog1.ShowDialog() != DialogResult.Cancel)
             {
@@ -2267,7 +2271,7 @@ namespace Lottery
             Font fontInit = new Font(ds.Tables[0].Rows[0]["titleLine1Font"].ToString(), (float)Convert.ToDouble(ds.Tables[0].Rows[0]["titleLine1FontSize"].ToString()), (FontStyle)Convert.ToInt32(ds.Tables[0].Rows[0]["titleLine1FontStyle"].ToString()));
 
             fontDialog1.Font = fontInit;
-            fontDialog1.Color = Color.FromName(ds.Tables[0].Rows[0]["titleLine1FontColor"].ToString());
+            fontDialog1.Color = FormMain.getColorByName(ds.Tables[0].Rows[0]["titleLine1FontColor"].ToString());
 
             if (fontDialog1.ShowDialog() != DialogResult.Cancel)
             {
@@ -2290,7 +2294,7 @@ namespace Lottery
             Font fontInit = new Font(ds.Tables[0].Rows[0]["titleLine2Font"].ToString(), (float)Convert.ToDouble(ds.Tables[0].Rows[0]["titleLine2FontSize"].ToString()), (FontStyle)Convert.ToInt32(ds.Tables[0].Rows[0]["titleLine2FontStyle"].ToString()));
 
             fontDialog1.Font = fontInit;
-            fontDialog1.Color = Color.FromName(ds.Tables[0].Rows[0]["titleLine2FontColor"].ToString());
+            fontDialog1.Color = FormMain.getColorByName(ds.Tables[0].Rows[0]["titleLine2FontColor"].ToString());
 
             if (fontDialog1.ShowDialog() != DialogResult.Cancel)
             {
@@ -2315,7 +2319,7 @@ namespace Lottery
             Font fontInit = new Font(ds.Tables[0].Rows[0]["pureNumLotteryFontName"].ToString(), (float)Convert.ToDouble(ds.Tables[0].Rows[0]["pureNumLotteryFontSize"].ToString()), (FontStyle)Convert.ToInt32(ds.Tables[0].Rows[0]["pureNumLotteryFontStyle"].ToString()));
 
             fontDialog1.Font = fontInit;
-            fontDialog1.Color = Color.FromName(ds.Tables[0].Rows[0]["pureNumLotteryFontColor"].ToString());
+            fontDialog1.Color = FormMain.getColorByName(ds.Tables[0].Rows[0]["pureNumLotteryFontColor"].ToString());
 
             if (fontDialog1.ShowDialog() != DialogResult.Cancel)
             {
@@ -2470,6 +2474,7 @@ namespace Lottery
 			g.DrawImage( photoImageNew, 0, 0, photoImageNew.Width,photoImageNew.Height );
 
 			g .Dispose ();
+			photoImage.Dispose();
 				
 			return photoImageNew;
 
@@ -2610,7 +2615,7 @@ namespace Lottery
                     // runs as its completion callback on a thread-pool thread, which keeps the
                     // preview loop off the UI thread.
                     DeleDisplayPhotoes dele = new DeleDisplayPhotoes(this.displayingPhotoes);
-                    dele.BeginInvoke(ACDisplayPhotoes, null);
+                    dele.BeginInvoke(ACDisplayPhotoes, ++_previewRun);
                 }
                 else
                 {
@@ -2627,7 +2632,7 @@ namespace Lottery
                     _previewingOpeningEffect = true;
 
                     DeleDisplayPhotoes dele = new DeleDisplayPhotoes(this.displayingPhotoes);
-                    dele.BeginInvoke(ACDisplayRollingImages, null);
+                    dele.BeginInvoke(ACDisplayRollingImages, ++_previewRun);
                 }
                 else
                 {
@@ -2702,29 +2707,43 @@ namespace Lottery
 
 
             int total = 0;
-            // The loop ends in three cases: the flag is cleared, tabPage3 stops being visible (for
-            // example after switching tabs), or no image could be loaded, in which case it never
-            // starts.
-            while (_previewingOpeningEffect && tabPage3.Visible && validFileCount > 0)
+            int run = (int)result.AsyncState;
+            // The loop ends in four cases: the flag is cleared, a newer preview starts, tabPage3
+            // stops being visible (for example after switching tabs), or no image could be
+            // loaded, in which case it never starts.
+            while (_previewingOpeningEffect && run == _previewRun && tabPage3.Visible && validFileCount > 0)
             {
                 // Only the first validFileCount slots are filled, and the modulo keeps the index
                 // inside them. With 3 valid images the sequence runs 0, 1, 2, 0, 1 and so on.
-                picBoxPreviewOpeningEffect.BackgroundImage = imageList[(total) % validFileCount];
+                Image img = imageList[(total) % validFileCount];
+                // 控件只在窗体自己的线程中修改
+                this.BeginInvoke((MethodInvoker)delegate { if (_previewingOpeningEffect && run == _previewRun) picBoxPreviewOpeningEffect.BackgroundImage = img; });
 
                 Thread.Sleep(sleepTime);
                 total = total + 1;
             }
-            if (FormMain._currLang == FormMain.Lang.CHS)
+            if (IsHandleCreated)
             {
-                btnPreview.Text = "开始预览";
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    // A newer preview keeps the button and the flag.
+                    if (run != _previewRun)
+                    {
+                        return;
+                    }
+                    if (FormMain._currLang == FormMain.Lang.CHS)
+                    {
+                        btnPreview.Text = "开始预览";
+                    }
+                    else
+                    {
+                        btnPreview.Text = "Start preview";
+                    }
+                    // Also cleared when the loop ended because the tab was hidden or no images loaded, so
+                    // the next click starts a new preview.
+                    _previewingOpeningEffect = false;
+                });
             }
-            else
-            {
-                btnPreview.Text = "Start preview";
-            }
-            // Also cleared when the loop ended because the tab was hidden or no images loaded, so
-            // the next click starts a new preview.
-            _previewingOpeningEffect = false;
         }
 
 
@@ -2775,22 +2794,34 @@ namespace Lottery
 
 
             int total = 0;
-            while (_previewingOpeningEffect && tabPage3.Visible && validFileCount > 0)
+            int run = (int)result.AsyncState;
+            while (_previewingOpeningEffect && run == _previewRun && tabPage3.Visible && validFileCount > 0)
             {
-                picBoxPreviewOpeningEffect.BackgroundImage = imageList[(total) % validFileCount];
+                Image img = imageList[(total) % validFileCount];
+                this.BeginInvoke((MethodInvoker)delegate { if (_previewingOpeningEffect && run == _previewRun) picBoxPreviewOpeningEffect.BackgroundImage = img; });
 
                 Thread.Sleep(sleepTime);
                 total = total + 1;
             }
-            if (FormMain._currLang == FormMain.Lang.CHS)
+            if (IsHandleCreated)
             {
-                btnPreview.Text = "开始预览";
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    if (run != _previewRun)
+                    {
+                        return;
+                    }
+                    if (FormMain._currLang == FormMain.Lang.CHS)
+                    {
+                        btnPreview.Text = "开始预览";
+                    }
+                    else
+                    {
+                        btnPreview.Text = "Start preview";
+                    }
+                    _previewingOpeningEffect = false;
+                });
             }
-            else
-            {
-                btnPreview.Text = "Start preview";
-            }
-            _previewingOpeningEffect = false;
         }
 
 
@@ -3115,9 +3146,8 @@ namespace Lottery
                     xNode = doc.SelectSingleNode("//settings/openingLeastPhoto/text()");
                     xNode.Value = txtSwitchLeastPhoto.Text.ToString();
 
-                    // A non-numeric entry makes Convert.ToInt32 throw FormatException here, before
-                    // this document is saved. Files already saved by the earlier steps keep their
-                    // changes.
+                    // linkLblOk_LinkClicked has refused a non-numeric entry before anything was
+                    // saved.
                     _mainForm._openingLeastPhoto = Convert.ToInt32(xNode.Value);
                 }
 
@@ -3425,6 +3455,14 @@ namespace Lottery
                     return;
                 }
 
+            }
+
+            //照片模式下保存的指定人员个数须为整数，否则什么也不保存
+            int leastPhoto;
+            if (_mainForm._lotMode == FormMain.LotteryMode.Photo && txtSwitchLeastPhoto.Text.ToString() != "" && !int.TryParse(txtSwitchLeastPhoto.Text.ToString(), out leastPhoto))
+            {
+                MessageBox.Show(Properties.Resources.mbxIllegalContent);
+                return;
             }
 
 

@@ -617,6 +617,10 @@ namespace Lottery
             {
                 _currMainForm.clearScreen();
             }
+            if (_cameraRecording)
+            {
+                _currCamera.CloseWebcam();
+            }
             Close();
         }
 
@@ -743,6 +747,7 @@ namespace Lottery
                 for (j = 0; j < photoesList.Length; j++)
                 {
                     int dotPos = photoesList[j].LastIndexOf('.');
+                    if (dotPos < photoesList[j].LastIndexOfAny(new[] { '\\', Path.DirectorySeparatorChar })) continue; //无扩展名的文件不是照片
                     string photoID = photoesList[j].Substring(photoesList[j].LastIndexOfAny(new[] { '\\', Path.DirectorySeparatorChar }) + 1, dotPos - photoesList[j].LastIndexOfAny(new[] { '\\', Path.DirectorySeparatorChar }) - 1);
                     if (photoID == myDataTable.Rows[i]["id"].ToString())
                     {
@@ -760,6 +765,10 @@ namespace Lottery
                     photoName = Path.GetFullPath(_currPhotoDir) + "default.jpg";
                 }
                 myDataTable.Rows[i]["photo"] = imgPhoto.GetThumbnailImage(Convert.ToInt32((double)imgPhoto.Width / imgPhoto.Height * dGridPhotoesList.RowTemplate.Height), dGridPhotoesList.RowTemplate.Height, null, IntPtr.Zero);
+                if (imgPhoto != imgDefault)
+                {
+                    imgPhoto.Dispose();
+                }
                 myDataTable.Rows[i]["btnDel"] = Properties.Resources.tipBtnDel;
                 myDataTable.Rows[i]["photoName"] = photoName;                                    
             }                    
@@ -791,8 +800,10 @@ namespace Lottery
                 if (MessageBox.Show(Properties.Resources.mbxDelPhotoesAndPeople, "", btn) == DialogResult.Yes)
                 {
                     DataTable myDataTable = (DataTable)dGridPhotoesList.DataSource;
-                    string currRowID = myDataTable.Rows[e.RowIndex]["id"].ToString();
-                    string photoName = myDataTable.Rows[e.RowIndex]["photoName"].ToString();
+                    // 表格按列排序后，显示的行号不再是数据表的行号
+                    int rowIndex = myDataTable.Rows.IndexOf(((DataRowView)dGridPhotoesList.Rows[e.RowIndex].DataBoundItem).Row);
+                    string currRowID = myDataTable.Rows[rowIndex]["id"].ToString();
+                    string photoName = myDataTable.Rows[rowIndex]["photoName"].ToString();
                     for (int i = 0; i < _currMainForm._photoesImgNum; i++)
                     {
                         if (_currMainForm._photoesID[i] == currRowID && currRowID != "default")
@@ -802,7 +813,7 @@ namespace Lottery
                             break;
                         }
                     }
-                    myDataTable.Rows[e.RowIndex].Delete();
+                    myDataTable.Rows[rowIndex].Delete();
                     myDataTable.AcceptChanges();
                     string temp = photoName.Substring(photoName.LastIndexOfAny(new[] { '\\', Path.DirectorySeparatorChar }) + 1, photoName.Length - photoName.LastIndexOfAny(new[] { '\\', Path.DirectorySeparatorChar }) - 1);
                     if (temp != "default.jpg")
@@ -813,7 +824,7 @@ namespace Lottery
                         }
                         catch
                         {
-                            if (e.RowIndex == 0)
+                            if (rowIndex == 0)
                             {
                                 if (panPreview.BackgroundImage != null)
                                 {
@@ -844,7 +855,7 @@ namespace Lottery
                     xmlNsMgr.AddNamespace("rd", "urn:newRedlist-schema");
 
                     XmlElement root = xmlDoc.DocumentElement;
-                    XmlNode targetNode = root.SelectSingleNode("descendant::rd:redList[rd:id='" + currRowID + "']", xmlNsMgr);
+                    XmlNode targetNode = root.SelectSingleNode("descendant::rd:redList[rd:id=" + FormHelp.toXPathLiteral(currRowID) + "]", xmlNsMgr);
                     if (targetNode != null)
                     {
                         root.RemoveChild(targetNode);                        

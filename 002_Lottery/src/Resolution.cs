@@ -308,6 +308,7 @@ namespace Lottery
                 normalMode_colGap_winnerAndFrame_doubleCol = 100;
                 normalMode_colGap_winnerandFrame_SingleCol = 200;
                 normalMode_rowGapBetweenShowIDandPhoto = 30;
+                normalMode_showPhotoY = 250;
                 normalMode_lblTipLocationHeight = 40;
                 normalMode_winnerNameYDist = 0;
                 normalMode_winnerListSize = new Size(200, 60);
@@ -332,6 +333,7 @@ namespace Lottery
                 bigLandScapeMode_winnerListSize = new Size(167, 50);
                 bigLandScapeMode_winnerListSize_Bigger = new Size(200, 60);
                 bigLandScapeMode_lotteryOpenButtonPos = new Point(1150, 746);
+                pureNumMode_NumberBarSize = new Size(250, 55);
                 // x and y are the live monitor size here, not the size chosen earlier, so an
                 // unsupported size falls through both switches and keeps the baseline values.
                 setX(x);

@@ -92,6 +92,19 @@ namespace Lottery.Tests
         }
 
         [Fact]
+        public void CompareWithNoPrizeTypesYetCountsTheirTotalAsNone()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(3);
+                FormMain form = data.Start();
+                List<string> texts = TestData.AnswerMessageBoxes(() => TestData.Call(form, "menuItem27_Click", null, EventArgs.Empty), DialogResult.No);
+                Assert.Equal(TestData.ResourceText("mbxTestClearLotteryResult"), texts[0]);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void RandomChoiceFromEitherMenuChecksTheItemAndGetRandomFollowsIt()
         {
             using (TestData data = new TestData())

@@ -207,6 +207,68 @@ namespace Lottery.Tests
             }
         }
 
+        [Fact]
+        public void NormalLayoutWithFewWinnersPutsTheBinsOneGapRightOfTheFrame()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(3, "一等奖", 2, 2);
+                FormMain form = data.Start();
+                Begin(form, "一等奖", 2, 2);
+                int gap = TestData.Get<Resolution>(form, "_resolution").normalMode_colGap_winnerandFrame_SingleCol;
+                Assert.Equal(TestData.Get<PictureBox>(form, "picBoxPhotoBack").Right + gap, TestData.Get<Label>(form, "lblBin1").Left);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void TheRollingPhotosAreShownOnlyFromTheWindowsOwnThread()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(3, "一等奖", 1, 1);
+                FormMain form = data.Start();
+                Begin(form, "一等奖", 1, 1);
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    TestData.SetField(form, "waitingForLottery", false);
+                    TestData.Call(form, "startLotterying");
+                    System.Threading.Thread.Sleep(300);
+                    Application.DoEvents();
+                    // the rolling loop's exception, if any, comes back through EndInvoke here
+                    TestData.Call(form, "timer1_Tick", null, EventArgs.Empty);
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
+                Assert.Equal("1", data.Sql("select count(*) from users where lottery=1").ToString());
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ShuffleGivesEveryOrderAlike()
+        {
+            using (TestData data = new TestData())
+            {
+                FormMain form = data.Start();
+                MethodInfo shuffle = typeof(FormMain).GetMethod("shuffle", Any, null, new[] { typeof(int[]) }, null);
+                int[] counts = new int[6];
+                string[] orders = { "012", "021", "102", "120", "201", "210" };
+                for (int n = 0; n < 12000; n++)
+                {
+                    int[] list = { 0, 1, 2 };
+                    shuffle.Invoke(form, new object[] { list });
+                    counts[Array.IndexOf(orders, string.Concat(list))]++;
+                }
+                // 2000 each; swapping with any index instead of one not yet placed makes some 1778, others 2222
+                Assert.All(counts, c => Assert.InRange(c, 1800, 2200));
+                form.Close();
+            }
+        }
+
         /// <summary>开始抽奖(menuItem10_Click)在授权检查之前为所选奖项所做的设置(每次抽取1人)</summary>
         private static void Begin(FormMain form, string name, int total, int pageNumber)
         {

@@ -179,6 +179,24 @@ namespace Lottery.Tests
         }
 
         [Fact]
+        public void DeleteInAGridSortedByTheUserRemovesTheRowShown()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(2);
+                FormMain form = data.Start();
+                FormPhotoSnap f = Open(form, "", "");
+                DataGridView grid = TestData.Get<DataGridView>(f, "dGridPhotoesList");
+                grid.Sort(grid.Columns["id"], System.ComponentModel.ListSortDirection.Ascending);
+                Assert.Equal("1", grid.Rows[0].Cells["id"].Value);
+                TestData.AnswerMessageBoxes(() => TestData.Call(f, "dGridPhotoesList_CellContentClick", null, new DataGridViewCellEventArgs(3, 0)), DialogResult.Yes);
+                Assert.Equal("2", data.Sql("select group_concat(id) from users"));
+                f.Close();
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void ClosingAfterAChangeReloadsTheDrawLists()
         {
             using (TestData data = new TestData())

@@ -153,6 +153,64 @@ namespace Lottery.Tests
         }
 
         [Fact]
+        public void AFontColourPickedInOptionsIsShownAgainAfterARestart()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(2, "一等奖", 1, 1);
+                FormMain main = data.Start();
+                FormOptions f = new FormOptions(main);
+                f.Show();
+                // what the number font button keeps after the font dialog: a colour that has no name
+                Color picked = Color.FromArgb(255, 128, 0, 0);
+                TestData.SetField(f, "_fontNumberBar", new Font("WenQuanYi Zen Hei", 20f));
+                TestData.SetField(f, "_fontColor_NumberBar", picked);
+                TestData.Call(f, "linkLblOk_LinkClicked", null, null);
+                main.Close();
+
+                main = data.Start();
+                Assert.Equal(picked.ToArgb(), TestData.Get<Label>(main, "lblID").ForeColor.ToArgb());
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void ThePhotoPreviewInOptionsShowsThePhotosOnlyFromTheWindowsOwnThread()
+        {
+            using (TestData data = new TestData())
+            {
+                data.People(1);
+                FormMain main = data.Start();
+                FormOptions f = new FormOptions(main);
+                f.Show();
+                TestData.Get<TabControl>(f, "tabControl1").SelectedTab = TestData.Get<TabPage>(f, "tabPage3");
+                TestData.Get<RadioButton>(f, "radBtnOpeningEffect_PhotoSwitch").Checked = true;
+                Button preview = TestData.Get<Button>(f, "btnPreview");
+                Action wait = () => { for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); } };
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    preview.PerformClick();
+                    wait();
+                    Assert.NotNull(TestData.Get<PictureBox>(f, "picBoxPreviewOpeningEffect").BackgroundImage);
+                    // stop, start again and stop before the loop wakes up: one preview runs, and it ends
+                    preview.PerformClick();
+                    preview.PerformClick();
+                    preview.PerformClick();
+                    wait();
+                    Assert.Equal("开始预览", preview.Text);
+                    Assert.False(TestData.Get<bool>(f, "_previewingOpeningEffect"));
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
+                f.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void OptionsCancelLeavesSettingsAsTheyWere()
         {
             using (TestData data = new TestData())
@@ -172,7 +230,7 @@ namespace Lottery.Tests
         }
 
         [Fact]
-        public void OptionsRefuseAnEnterNumberAbovePageNumber()
+        public void OptionsRefuseAnEnterNumberAbovePageNumberAndAPhotoCountThatIsNoNumber()
         {
             using (TestData data = new TestData())
             {
@@ -187,6 +245,13 @@ namespace Lottery.Tests
                              TestData.AnswerMessageBoxes(() => TestData.Call(f, "linkLblOk_LinkClicked", null, null), DialogResult.OK).Last());
                 Assert.Equal(before, File.ReadAllText("../../Settings.xml"));
                 Assert.Equal(1L, data.Sql("select enterNumber from lotteryType"));
+
+                ((DataTable)TestData.Get<DataGridView>(f, "dGridType").DataSource).Rows[0]["enterNumber"] = 1;
+                TestData.Get<TextBox>(f, "txtTipContent").Text = "公司年会";
+                TestData.Get<TextBox>(f, "txtSwitchLeastPhoto").Text = "三";
+                Assert.Equal(TestData.ResourceText("mbxIllegalContent"),
+                             TestData.AnswerMessageBoxes(() => TestData.Call(f, "linkLblOk_LinkClicked", null, null), DialogResult.OK).Last());
+                Assert.Equal(before, File.ReadAllText("../../Settings.xml"));
                 main.Close();
             }
         }
